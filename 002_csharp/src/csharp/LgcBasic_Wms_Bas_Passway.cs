@@ -1,0 +1,14 @@
+using DBACCESS;
+using LgcPUB;
+using LanguageResource;
+
+
+namespace LgcBasWMS
+{
+    public class LgcBasic_Wms_Bas_Passway : Lgc_Basic_SubBase
+    {
+        public LgcBasic_Wms_Bas_Passway()
+        {
+        }
+    }
+}
