@@ -485,6 +485,130 @@ namespace FrmBasWMS
             CommonCls.FrmPublic.SetSysStateGridLookUpEdit(Module, gluStorerKind, "StateFixFlag = 'StorerKind' And StateType <>-1 And AllowUsed=1");
         }
 
+        /// <summary>
+        /// 初始化弹出选择框（基础资料、字段、事件）和下拉框
+        /// </summary>
+        private void InitControls()
+        {
+            string companyFilter = " CompanyID = '" + SysParam.Company.Replace("'", "''") + "' And AllowUsed=1";
+            string stateName = SysParam.SystemLanguage + "StateName";
+
+            //查询条件
+            SetPopupLookUp(pluStockIDm, "Stock", "StockCode;StockName", "StockID", "StockCode", "StockName", true);
+            SetPopupLookUp(pluSubareaIDm, "SubArea", "SubAreaCode;SubAreaName", "SubAreaID", "SubAreaCode", "SubAreaName", true);
+            SetPopupLookUp(pluPassagewayIDm, "Passway", "PasswayCode;PasswayName", "PasswayID", "PasswayCode", "PasswayName", true);
+            SetPopupLookUp(pluStorerTypeIDm, "StorerType", "StorerTypeCode;StorerTypeName", "StorerTypeID", "StorerTypeCode", "StorerTypeName", true);
+            SetPopupLookUp(pluExtentCode, "SysState", stateName, "StateType", "StateType", stateName, true);
+            SetPopupLookUp(pluCardIDm, "Card", "CardCode;CardName", "CardID", "CardCode", "CardName", true);
+            SetPopupLookUp(pluItemIDm, "Item", "ItemCode;ItemName", "ItemID", "ItemCode", "ItemName", true);
+            SetPopupLookUp(pluKindIDm, "Kind", "KindCode;KindName", "KindID", "KindCode", "KindName", true);
+            SetPopupLookUp(pluSeasonIDm, "Season", "SeasonCode;SeasonName", "SeasonID", "SeasonCode", "SeasonName", true);
+            pluStockIDm.DataFilter = companyFilter;
+            pluStorerTypeIDm.DataFilter = companyFilter;
+            pluExtentCode.DataFilter = "StateFixFlag='ExtentCode'";
+            pluExtentCode.ShowTitleList = Wordbook.GetSingleTitle(Module, "ExtentCode");
+
+            pluStockIDm.LookUpOpen += new EventHandler(plu_LookUpOpen);
+            pluSubareaIDm.LookUpOpen += new EventHandler(SubareaWaym_LookUpOpen);
+            pluPassagewayIDm.LookUpOpen += new EventHandler(SubareaWaym_LookUpOpen);
+            pluStorerTypeIDm.LookUpOpen += new EventHandler(plu_LookUpOpen);
+            pluExtentCode.LookUpOpen += new EventHandler(plu_LookUpOpen);
+            pluCardIDm.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+            pluItemIDm.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+            pluKindIDm.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+            pluSeasonIDm.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+
+            //明细（名称栏位为代码：区道代码 = 分区代码 + 通道代码）
+            SetPopupLookUp(pluStockID, "Stock", "StockCode;StockName", "StockID", "StockCode", "StockName", false);
+            SetPopupLookUp(pluSubareaID, "SubArea", "SubAreaCode;SubAreaName", "SubAreaID", "SubAreaCode", "SubAreaCode", false);
+            SetPopupLookUp(pluPassagewayID, "Passway", "PasswayCode;PasswayName", "PasswayID", "PasswayCode", "PasswayCode", false);
+            SetPopupLookUp(pluModelID, "Model", "ModelCode;ModelName", "ModelID", "ModelCode", "ModelName", false);
+            SetPopupLookUp(pluStorerTypeID, "StorerType", "StorerTypeCode;StorerTypeName", "StorerTypeID", "StorerTypeCode", "StorerTypeName", false);
+            SetPopupLookUp(pluCardID, "Card", "CardCode;CardName", "CardID", "CardCode", "CardName", false);
+            SetPopupLookUp(pluKindID, "Kind", "KindCode;KindName", "KindID", "KindCode", "KindName", false);
+            SetPopupLookUp(pluItemID, "Item", "ItemCode;ItemName", "ItemID", "ItemCode", "ItemName", false);
+            SetPopupLookUp(pluSeasonID, "Season", "SeasonCode;SeasonName", "SeasonID", "SeasonCode", "SeasonName", false);
+            SetPopupLookUp(pluSeriesID, "Series", "SeriesCode;SeriesName", "SeriesID", "SeriesCode", "SeriesName", false);
+            SetPopupLookUp(pluClothesVersionID, "ClothesVersion", "ClothesVersionCode;ClothesVersionName", "ClothesVersionID", "ClothesVersionCode", "ClothesVersionName", false);
+            SetPopupLookUp(pluMatTypeID, "MatType", "MatTypeCode;MatTypeName", "MatTypeID", "MatTypeCode", "MatTypeName", false);
+            pluStockID.DataFilter = companyFilter;
+
+            SetPopupLookUpBind(pluStockID, "StockID", "StockCode", "StockName");
+            SetPopupLookUpBind(pluSubareaID, "SubareaID", "SubAreaCode", "SubAreaName");
+            SetPopupLookUpBind(pluPassagewayID, "PassagewayID", "PasswayCode", "PasswayName");
+            SetPopupLookUpBind(pluModelID, "ModelID", "ModelCode", "ModelName");
+            SetPopupLookUpBind(pluStorerTypeID, "StorerTypeID", "StorerTypeCode", "StorerTypeName");
+            SetPopupLookUpBind(pluCardID, "CardID", "CardCode", "CardName");
+            SetPopupLookUpBind(pluKindID, "KindID", "KindCode", "KindName");
+            SetPopupLookUpBind(pluItemID, "ItemID", "ItemCode", "ItemName");
+            SetPopupLookUpBind(pluSeasonID, "SeasonID", "SeasonCode", "SeasonName");
+            SetPopupLookUpBind(pluSeriesID, "SeriesID", "SeriesCode", "SeriesName");
+            SetPopupLookUpBind(pluClothesVersionID, "ClothesVersionID", "ClothesVersionCode", "ClothesVersionName");
+            SetPopupLookUpBind(pluMatTypeID, "MatTypeID", "MatTypeCode", "MatTypeName");
+
+            pluStockID.LookUpOpen += new EventHandler(plu_LookUpOpen);
+            pluSubareaID.LookUpOpen += new EventHandler(SubareaWay_LookUpOpen);
+            pluPassagewayID.LookUpOpen += new EventHandler(SubareaWay_LookUpOpen);
+            pluStorerTypeID.LookUpOpen += new EventHandler(pluStorerTypeID_LookUpOpen);
+            pluModelID.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+            pluCardID.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+            pluKindID.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+            pluItemID.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+            pluSeasonID.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+            pluSeriesID.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+            pluClothesVersionID.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+            pluMatTypeID.LookUpOpen += new EventHandler(plu_LookUpOpenOnBasDetail);
+
+            pluStockID.LookUpClose += new LookUpClose(pluStockID_LookUpClose);
+            pluSubareaID.LookUpClose += new LookUpClose(pluSubareaID_LookUpClose);
+            pluPassagewayID.LookUpClose += new LookUpClose(pluPassagewayID_LookUpClose);
+            pluStorerTypeID.LookUpClose += new LookUpClose(pluStorerTypeID_LookUpClose);
+            pluModelID.LookUpClose += new LookUpClose(plu_LookUpClose);
+            pluModelID.LookUpClose += new LookUpClose(pluModelID_CloseUp);
+            pluCardID.LookUpClose += new LookUpClose(plu_LookUpClose);
+            pluKindID.LookUpClose += new LookUpClose(plu_LookUpClose);
+            pluItemID.LookUpClose += new LookUpClose(plu_LookUpClose);
+            pluSeasonID.LookUpClose += new LookUpClose(plu_LookUpClose);
+            pluSeriesID.LookUpClose += new LookUpClose(plu_LookUpClose);
+            pluClothesVersionID.LookUpClose += new LookUpClose(plu_LookUpClose);
+            pluMatTypeID.LookUpClose += new LookUpClose(plu_LookUpClose);
+
+            //库架类型
+            CommonCls.FrmPublic.SetLookUpEdit(Module, "ShelfType", gluShelfTypeID, "ShelfTypeCode;ShelfTypeName", "ShelfTypeID", "ShelfTypeName", companyFilter);
+            SetSysState();
+        }
+
+        /// <summary>
+        /// 设定弹出选择框的基础资料与字段
+        /// </summary>
+        private void SetPopupLookUp(PopupLookUpEdit plu, string dataModuleCode, string showFieldList,
+            string idField, string codeField, string nameField, bool moreSelect)
+        {
+            plu.Caption = "";
+            plu.DataModuleCode = dataModuleCode;
+            plu.SplitSymbol = ";";
+            plu.ColumnWidthList = "100;150";
+            plu.ShowFieldList = showFieldList;
+            plu.ShowTitleList = Wordbook.GetSingleTitle(dataModuleCode, showFieldList);
+            plu.IDField = idField;
+            plu.CodeField = codeField;
+            plu.NameField = nameField;
+            plu.MoreSelect = moreSelect;
+            plu.ControlSelectType = "0";
+            plu.IsAppendCaption = false;
+            plu.Active();
+        }
+
+        /// <summary>
+        /// 设定弹出选择框选定后写入当前资料的栏位
+        /// </summary>
+        private void SetPopupLookUpBind(PopupLookUpEdit plu, string bindIDField, string bindCodeField, string bindNameField)
+        {
+            plu.BindIDField = bindIDField;
+            plu.BindCodeField = bindCodeField;
+            plu.BindNameField = bindNameField;
+        }
+
 
         /// <summary>
         /// 创建列表列属性

@@ -315,7 +315,6 @@ namespace FrmBasWMS
             // lklMSReSelect
             // 
             this.lklMSReSelect.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lklMSReSelect.ImageIndex = 4;
             this.lklMSReSelect.ImageList = this.imageList1;
             this.lklMSReSelect.Location = new System.Drawing.Point(63, 14);
             this.lklMSReSelect.Name = "lklMSReSelect";
@@ -330,16 +329,10 @@ namespace FrmBasWMS
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "56-全消.ico");
-            this.imageList1.Images.SetKeyName(1, "25-确定.ico");
-            this.imageList1.Images.SetKeyName(2, "26-取消.ico");
-            this.imageList1.Images.SetKeyName(3, "54-全选.ico");
-            this.imageList1.Images.SetKeyName(4, "55-反选.ico");
             // 
             // lklMSCancleAll
             // 
             this.lklMSCancleAll.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lklMSCancleAll.ImageIndex = 0;
             this.lklMSCancleAll.ImageList = this.imageList1;
             this.lklMSCancleAll.Location = new System.Drawing.Point(120, 14);
             this.lklMSCancleAll.Name = "lklMSCancleAll";
@@ -353,7 +346,6 @@ namespace FrmBasWMS
             // lklSelectAll
             // 
             this.lklSelectAll.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lklSelectAll.ImageIndex = 3;
             this.lklSelectAll.ImageList = this.imageList1;
             this.lklSelectAll.Location = new System.Drawing.Point(6, 14);
             this.lklSelectAll.Name = "lklSelectAll";

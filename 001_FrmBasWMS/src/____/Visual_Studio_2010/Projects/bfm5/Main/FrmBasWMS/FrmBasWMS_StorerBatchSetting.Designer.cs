@@ -123,44 +123,6 @@ namespace FrmBasWMS
             // HKToolImageList
             // 
             this.HKToolImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("HKToolImageList.ImageStream")));
-            this.HKToolImageList.Images.SetKeyName(0, "返回.png");
-            this.HKToolImageList.Images.SetKeyName(1, "首笔.png");
-            this.HKToolImageList.Images.SetKeyName(2, "上笔.png");
-            this.HKToolImageList.Images.SetKeyName(3, "下笔.png");
-            this.HKToolImageList.Images.SetKeyName(4, "末笔.png");
-            this.HKToolImageList.Images.SetKeyName(5, "定位.png");
-            this.HKToolImageList.Images.SetKeyName(6, "查询.png");
-            this.HKToolImageList.Images.SetKeyName(7, "刷新.png");
-            this.HKToolImageList.Images.SetKeyName(8, "打印.png");
-            this.HKToolImageList.Images.SetKeyName(9, "导出.png");
-            this.HKToolImageList.Images.SetKeyName(10, "新增.png");
-            this.HKToolImageList.Images.SetKeyName(11, "修改.png");
-            this.HKToolImageList.Images.SetKeyName(12, "复制.png");
-            this.HKToolImageList.Images.SetKeyName(13, "删除.png");
-            this.HKToolImageList.Images.SetKeyName(14, "保存到数据库.png");
-            this.HKToolImageList.Images.SetKeyName(15, "取消.png");
-            this.HKToolImageList.Images.SetKeyName(16, "审核.png");
-            this.HKToolImageList.Images.SetKeyName(17, "帮助.png");
-            this.HKToolImageList.Images.SetKeyName(18, "统一货币类.ico");
-            this.HKToolImageList.Images.SetKeyName(19, "锁定.ico");
-            this.HKToolImageList.Images.SetKeyName(20, "调入.png");
-            this.HKToolImageList.Images.SetKeyName(21, "保存文件.png");
-            this.HKToolImageList.Images.SetKeyName(22, "变更.png");
-            this.HKToolImageList.Images.SetKeyName(23, "导入.jpg");
-            this.HKToolImageList.Images.SetKeyName(24, "反审核.png");
-            this.HKToolImageList.Images.SetKeyName(25, "分析.png");
-            this.HKToolImageList.Images.SetKeyName(26, "设置.png");
-            this.HKToolImageList.Images.SetKeyName(27, "属性.png");
-            this.HKToolImageList.Images.SetKeyName(28, "是.png");
-            this.HKToolImageList.Images.SetKeyName(29, "否.png");
-            this.HKToolImageList.Images.SetKeyName(30, "作废.png");
-            this.HKToolImageList.Images.SetKeyName(31, "终止.png");
-            this.HKToolImageList.Images.SetKeyName(32, "预览.png");
-            this.HKToolImageList.Images.SetKeyName(33, "变更.png");
-            this.HKToolImageList.Images.SetKeyName(34, "续签.png");
-            this.HKToolImageList.Images.SetKeyName(35, "签回.png");
-            this.HKToolImageList.Images.SetKeyName(36, "分析.png");
-            this.HKToolImageList.Images.SetKeyName(37, "文档.png");
             // 
             // pnlMaster
             // 
@@ -810,7 +772,6 @@ namespace FrmBasWMS
             // 
             this.lklSelectAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lklSelectAll.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lklSelectAll.ImageIndex = 3;
             this.lklSelectAll.ImageList = this.imageList1;
             this.lklSelectAll.Location = new System.Drawing.Point(15, 61);
             this.lklSelectAll.Name = "lklSelectAll";
@@ -825,17 +786,11 @@ namespace FrmBasWMS
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "56-全消.ico");
-            this.imageList1.Images.SetKeyName(1, "25-确定.ico");
-            this.imageList1.Images.SetKeyName(2, "26-取消.ico");
-            this.imageList1.Images.SetKeyName(3, "54-全选.ico");
-            this.imageList1.Images.SetKeyName(4, "55-反选.ico");
             // 
             // lklMSCancleAll
             // 
             this.lklMSCancleAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lklMSCancleAll.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lklMSCancleAll.ImageIndex = 0;
             this.lklMSCancleAll.ImageList = this.imageList1;
             this.lklMSCancleAll.Location = new System.Drawing.Point(136, 61);
             this.lklMSCancleAll.Name = "lklMSCancleAll";
@@ -850,7 +805,6 @@ namespace FrmBasWMS
             // 
             this.lklMSReSelect.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lklMSReSelect.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lklMSReSelect.ImageIndex = 4;
             this.lklMSReSelect.ImageList = this.imageList1;
             this.lklMSReSelect.Location = new System.Drawing.Point(77, 61);
             this.lklMSReSelect.Name = "lklMSReSelect";

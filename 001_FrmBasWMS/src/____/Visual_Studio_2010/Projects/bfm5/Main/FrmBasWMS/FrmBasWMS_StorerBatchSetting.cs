@@ -5,7 +5,6 @@ using System.Data;
 
 using CommonCls;
 using FrmPUB;
-using FacData;
 using FacPUB;
 using FacBasic;
 using DevExpress.XtraGrid.Views.Grid;
