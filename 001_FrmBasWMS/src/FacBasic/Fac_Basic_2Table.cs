@@ -188,6 +188,11 @@ namespace FacBasic
         /// 批量处理资料中（不初始化字段默认值，不改变状态）
         /// </summary>
         public bool IsBatchAppData { get; set; }
+
+        /// <summary>
+        /// 用户资料语言（按语言保存的字段以此语言读取，空为系统语言）
+        /// </summary>
+        public string DataLanguage { get; set; }
         #endregion
 
         #region 查询
@@ -196,7 +201,7 @@ namespace FacBasic
         /// </summary>
         public void SelectRecord()
         {
-            DataTable dt = lgcSingle.SelectRecord(SysParam.ConnectionString, SysParam.SystemLanguage, moduleCode, string.Join("", whereList)).Tables[0];
+            DataTable dt = lgcSingle.SelectRecord(SysParam.ConnectionString, DataLanguage ?? SysParam.SystemLanguage, moduleCode, string.Join("", whereList)).Tables[0];
             mastEditTable.Clear();
             mastEditTable.Merge(dt);
             mastEditTable.AcceptChanges();

@@ -90,7 +90,7 @@ namespace HK.Controls
             foreach (BarItem lan in menu.ItemLinks)
                 lan.Enabled = lan.Name != currentLan;
             tool.Caption = item.Caption;
-            //TMP if (single != null) single.DataLanguage = currentLan;
+            if (single != null) single.DataLanguage = currentLan;
 
             dealWith();
 

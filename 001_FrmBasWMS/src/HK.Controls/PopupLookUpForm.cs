@@ -71,11 +71,11 @@ namespace HK.Controls
             // 
             // pnlSearch
             // 
+            this.pnlSearch.Size = new Size(400, 32);
             this.pnlSearch.Controls.Add(this.txtSearch);
             this.pnlSearch.Controls.Add(this.btnRefresh);
             this.pnlSearch.Controls.Add(this.btnOpenBase);
             this.pnlSearch.Dock = DockStyle.Top;
-            this.pnlSearch.Height = 32;
             this.txtSearch.Location = new Point(8, 6);
             this.txtSearch.Size = new Size(200, 21);
             this.txtSearch.Name = "txtSearch";
@@ -102,10 +102,10 @@ namespace HK.Controls
             // 
             // pnlButton
             // 
+            this.pnlButton.Size = new Size(400, 34);
             this.pnlButton.Controls.Add(this.BtnOK);
             this.pnlButton.Controls.Add(this.BtnCancel);
             this.pnlButton.Dock = DockStyle.Bottom;
-            this.pnlButton.Height = 34;
             this.BtnOK.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.BtnOK.Location = new Point(230, 6);
             this.BtnOK.Size = new Size(75, 22);
@@ -128,7 +128,7 @@ namespace HK.Controls
             this.CancelButton = this.BtnCancel;
             this.FormBorderStyle = FormBorderStyle.SizableToolWindow;
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
         }
 
         /// <summary>

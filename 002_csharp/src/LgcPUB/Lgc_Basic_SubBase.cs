@@ -48,7 +48,21 @@ namespace LgcPUB
             if (source == string.Empty) source = info["TableName"].ToString().Trim();
             string sql = "Select * From " + source;
             if ((whereSql ?? string.Empty).Trim() != string.Empty) sql += " Where " + whereSql;
-            return DataAccess.ExecDataSetQuery(connString, sql);
+            DataSet ds = DataAccess.ExecDataSetQuery(connString, sql);
+
+            //按语言保存的字段取该语言的值，没有的保留基本值
+            string key = info["KeyFieldName"].ToString().Trim();
+            DataTable lan = DataAccess.ExecDataSetQuery(connString, "Select KeyValue, FieldName, FieldValue From Sys_UserDataLan Where ModuleCode = '"
+                + moduleCode.Replace("'", "''") + "' And Lang = '" + (sysLang ?? string.Empty).Replace("'", "''") + "'").Tables[0];
+            foreach (DataRow row in ds.Tables[0].Rows)
+            {
+                foreach (DataRow value in lan.Select("KeyValue = '" + row[key].ToString().Replace("'", "''") + "'"))
+                {
+                    row[value["FieldName"].ToString()] = value["FieldValue"];
+                }
+            }
+            ds.AcceptChanges();
+            return ds;
         }
         #endregion
 
