@@ -250,8 +250,6 @@ INSERT INTO Sys_SyncModule (ModuleCode, ModuleName, TableName, KeyFieldName, Syn
         '1', 'CompanyID = {CompanyID} And StockID = {StockID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 3),
     ('StorerType',     '储位类型',     'Wms_Bas_StorerType',     'StorerTypeID',
         '1', 'CompanyID = {CompanyID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 4),
-    ('SDStorerType',   '储位类型(总部)', 'SD_Bas_StorerType',    'StorerTypeID',
-        '1', 'CompanyID = {CompanyID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 5),
     ('ShelfType',      '货架类型',     'SD_Bas_ShelfType',       'ShelfTypeID',
         '1', 'CompanyID = {CompanyID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 6),
     ('StorerTypeSub',  '款型储位类型', 'Wms_Bas_StorerTypeSub',  'StorerTypeSubID',

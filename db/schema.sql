@@ -190,20 +190,9 @@ CREATE TABLE Wms_Bas_StorerType (
     ModifyDTM      timestamp    DEFAULT now()
 );
 
--- 储位类型
-CREATE TABLE SD_Bas_StorerType (
-    CompanyID      varchar(8)   NOT NULL,
-    StorerTypeID   varchar(16)  NOT NULL PRIMARY KEY,
-    StorerTypeCode varchar(50)  NOT NULL,
-    StorerTypeName varchar(100),
-    Length         numeric(18,2) NOT NULL DEFAULT 0,
-    Width          numeric(18,2) NOT NULL DEFAULT 0,
-    High           numeric(18,2) NOT NULL DEFAULT 0,
-    Cubage         numeric(18,2) NOT NULL DEFAULT 0,
-    AllowUsed      boolean      NOT NULL DEFAULT true,
-    Remark         varchar(200),
-    ModifyDTM      timestamp    DEFAULT now()
-);
+-- 储位类型（与仓管的储位类型为同一资料）
+CREATE VIEW SD_Bas_StorerType AS
+SELECT * FROM Wms_Bas_StorerType;
 
 -- 货架类型
 CREATE TABLE SD_Bas_ShelfType (

@@ -23,12 +23,10 @@ namespace WmsTests
             Db.Exec("Delete From Wms_Bas_Storer Where StockID = '" + K + "'",
                 "Delete From Wms_Bas_Stock Where StockID = '" + K + "'",
                 "Delete From Wms_Bas_StorerType Where StorerTypeID = '" + ST + "'",
-                "Delete From SD_Bas_StorerType Where StorerTypeID = '" + ST + "'",
                 "Delete From SD_Bas_ShelfType Where ShelfTypeID = '" + SH + "'",
                 "Delete From Wms_Bas_StorerCodeRule Where CompanyID = '00000001'",
                 "Insert Into Wms_Bas_Stock (CompanyID, StockID, StockCode, StockName, IsObject, IsStorer, AllowUsed) Values ('00000001', '" + K + "', 'T8K1', 'T8K1', 1, 1, true)",
                 "Insert Into Wms_Bas_StorerType (CompanyID, StorerTypeID, StorerTypeCode, StorerTypeName, Length, Width, High, Cubage) Values ('00000001', '" + ST + "', 'T8ST', 'T8ST', 10, 20, 30, 6000)",
-                "Insert Into SD_Bas_StorerType (CompanyID, StorerTypeID, StorerTypeCode, StorerTypeName, Length, Width, High, Cubage) Values ('00000001', '" + ST + "', 'T8ST', 'T8ST', 10, 20, 30, 6000)",
                 "Insert Into SD_Bas_ShelfType (CompanyID, ShelfTypeID, ShelfTypeCode, ShelfTypeName, Length, Width, High, Cubage, AllowUsed) Values ('00000001', '" + SH + "', 'T8SH', 'T8SH', 1.5, 2.5, 3.5, 13.13, true)",
                 "Insert Into Wms_Bas_StorerCodeRule (CompanyID, Seq, RlueCode, RlueName, IsUsed) Values ('00000001', 1, 1, '区', true), ('00000001', 2, 2, '排', true), ('00000001', 3, 3, '层', true)");
             Storer("T8L1", "", 1, "T8L1");
