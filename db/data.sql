@@ -217,7 +217,12 @@ FROM (VALUES
     ('StorerCodeRule', 'RlueCode',           '规则代码',     '規則代碼',     'Rule code',           1),
     ('StorerCodeRule', 'RlueName',           '规则名称',     '規則名稱',     'Rule name',           2),
     ('Wms_Bas_Cart',   'CartCode',           '推车代码',     '推車代碼',     'Cart code',           1),
-    ('Wms_Bas_Cart',   'CartName',           '推车名称',     '推車名稱',     'Cart name',           2)
+    ('Wms_Bas_Cart',   'CartName',           '推车名称',     '推車名稱',     'Cart name',           2),
+    ('SysState',       'CNStateName',        '名称',         '名稱',         'Name',                1),
+    ('SysState',       'TWStateName',        '名称',         '名稱',         'Name',                1),
+    ('SysState',       'ENStateName',        '名称',         '名稱',         'Name',                1),
+    ('SysState',       'JPStateName',        '名称',         '名稱',         'Name',                1),
+    ('SysState',       'KRStateName',        '名称',         '名稱',         'Name',                1)
 ) AS v(m, f, cn, tw, en, seq)
 ON CONFLICT DO NOTHING;
 
