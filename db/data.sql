@@ -95,11 +95,7 @@ FROM (VALUES
     ('Series',          '系列资料',     '系列資料',     'Series',              'SeriesID',        '5', 'Bas_Series',             ''),
     ('ClothesVersion',  '版型资料',     '版型資料',     'Clothes versions',    'ClothesVersionID','5', 'Bas_ClothesVersion',     ''),
     ('MatType',         '材质类型',     '材質類型',     'Material types',      'MatTypeID',       '5', 'Bas_MatType',            ''),
-    ('StorerTypeSub',   '款型储位类型', '款型儲位類型', 'Storer types of models','StorerTypeSubID','5', 'Wms_Bas_StorerTypeSub', ''),
-    ('Wms_Bas_Stock',   '仓库资料',     '倉庫資料',     'Warehouses',          'StockID',         '5', 'Wms_Bas_Stock',          ''),
-    ('Wms_Bas_SubArea', '分区资料',     '分區資料',     'Sub-areas',           'SubAreaID',       '5', 'Wms_Bas_SubArea',        ''),
-    ('Wms_Bas_Passway', '通道资料',     '通道資料',     'Passageways',         'PasswayID',       '5', 'Wms_Bas_Passway',        ''),
-    ('Wms_Bas_Cart',    '推车资料',     '推車資料',     'Carts',               'CartID',          '5', 'Wms_Bas_Cart',           '')
+    ('StorerTypeSub',   '款型储位类型', '款型儲位類型', 'Storer types of models','StorerTypeSubID','5', 'Wms_Bas_StorerTypeSub', '')
 ) AS v(m, cn, tw, en, k, isn, t, vw)
 ON CONFLICT DO NOTHING;
 
@@ -177,52 +173,31 @@ FROM (VALUES
 ) AS v(f, cn, tw, en, sf, ct, ft, w, seq, lan)
 ON CONFLICT DO NOTHING;
 
--- 其他基础资料：代码与名称
+-- 其他基础资料：代码与名称（<前缀>Code、<前缀>Name）；系统状态：各语言的名称
 INSERT INTO Sys_SingleField (ModuleCode, FieldName, CNFieldTitle, TWFieldTitle, ENFieldTitle, JPFieldTitle, KRFieldTitle,
                              ShowFlag, ControlType, FieldType, ControlWidth, ShowSequence, DisplayFormat, IsLanguage)
 SELECT v.m, v.f, v.cn, v.tw, v.en, v.cn, v.en, 1, 'text', 'String', 100, v.seq, '', 0
-FROM (VALUES
-    ('Stock',          'StockCode',          '仓库代码',     '倉庫代碼',     'Warehouse code',      1),
-    ('Stock',          'StockName',          '仓库名称',     '倉庫名稱',     'Warehouse name',      2),
-    ('Wms_Bas_Stock',  'StockCode',          '仓库代码',     '倉庫代碼',     'Warehouse code',      1),
-    ('Wms_Bas_Stock',  'StockName',          '仓库名称',     '倉庫名稱',     'Warehouse name',      2),
-    ('SubArea',        'SubAreaCode',        '分区代码',     '分區代碼',     'Sub-area code',       1),
-    ('SubArea',        'SubAreaName',        '分区名称',     '分區名稱',     'Sub-area name',       2),
-    ('Wms_Bas_SubArea','SubAreaCode',        '分区代码',     '分區代碼',     'Sub-area code',       1),
-    ('Wms_Bas_SubArea','SubAreaName',        '分区名称',     '分區名稱',     'Sub-area name',       2),
-    ('Passway',        'PasswayCode',        '通道代码',     '通道代碼',     'Passageway code',     1),
-    ('Passway',        'PasswayName',        '通道名称',     '通道名稱',     'Passageway name',     2),
-    ('Wms_Bas_Passway','PasswayCode',        '通道代码',     '通道代碼',     'Passageway code',     1),
-    ('Wms_Bas_Passway','PasswayName',        '通道名称',     '通道名稱',     'Passageway name',     2),
-    ('StorerType',     'StorerTypeCode',     '储位类型代码', '儲位類型代碼', 'Storer type code',    1),
-    ('StorerType',     'StorerTypeName',     '储位类型名称', '儲位類型名稱', 'Storer type name',    2),
-    ('ShelfType',      'ShelfTypeCode',      '货架类型代码', '貨架類型代碼', 'Shelf type code',     1),
-    ('ShelfType',      'ShelfTypeName',      '货架类型名称', '貨架類型名稱', 'Shelf type name',     2),
-    ('Card',           'CardCode',           '品牌代码',     '品牌代碼',     'Brand code',          1),
-    ('Card',           'CardName',           '品牌名称',     '品牌名稱',     'Brand name',          2),
-    ('Kind',           'KindCode',           '类别代码',     '類別代碼',     'Category code',       1),
-    ('Kind',           'KindName',           '类别名称',     '類別名稱',     'Category name',       2),
-    ('Item',           'ItemCode',           '品项代码',     '品項代碼',     'Item code',           1),
-    ('Item',           'ItemName',           '品项名称',     '品項名稱',     'Item name',           2),
-    ('Season',         'SeasonCode',         '季节代码',     '季節代碼',     'Season code',         1),
-    ('Season',         'SeasonName',         '季节名称',     '季節名稱',     'Season name',         2),
-    ('Series',         'SeriesCode',         '系列代码',     '系列代碼',     'Series code',         1),
-    ('Series',         'SeriesName',         '系列名称',     '系列名稱',     'Series name',         2),
-    ('Model',          'ModelCode',          '款型代码',     '款型代碼',     'Model code',          1),
-    ('Model',          'ModelName',          '款型名称',     '款型名稱',     'Model name',          2),
-    ('ClothesVersion', 'ClothesVersionCode', '版型代码',     '版型代碼',     'Clothes version code',1),
-    ('ClothesVersion', 'ClothesVersionName', '版型名称',     '版型名稱',     'Clothes version name',2),
-    ('MatType',        'MatTypeCode',        '材质类型代码', '材質類型代碼', 'Material type code',  1),
-    ('MatType',        'MatTypeName',        '材质类型名称', '材質類型名稱', 'Material type name',  2),
-    ('StorerCodeRule', 'RlueCode',           '规则代码',     '規則代碼',     'Rule code',           1),
-    ('StorerCodeRule', 'RlueName',           '规则名称',     '規則名稱',     'Rule name',           2),
-    ('Wms_Bas_Cart',   'CartCode',           '推车代码',     '推車代碼',     'Cart code',           1),
-    ('Wms_Bas_Cart',   'CartName',           '推车名称',     '推車名稱',     'Cart name',           2),
-    ('SysState',       'CNStateName',        '名称',         '名稱',         'Name',                1),
-    ('SysState',       'TWStateName',        '名称',         '名稱',         'Name',                1),
-    ('SysState',       'ENStateName',        '名称',         '名稱',         'Name',                1),
-    ('SysState',       'JPStateName',        '名称',         '名稱',         'Name',                1),
-    ('SysState',       'KRStateName',        '名称',         '名稱',         'Name',                1)
+FROM (SELECT b.m, b.p || t.f, b.cn || t.cn, b.tw || t.tw, b.en || t.en, t.seq
+      FROM (VALUES
+          ('Stock',          'Stock',          '仓库',     '倉庫',     'Warehouse'),
+          ('SubArea',        'SubArea',        '分区',     '分區',     'Sub-area'),
+          ('Passway',        'Passway',        '通道',     '通道',     'Passageway'),
+          ('StorerType',     'StorerType',     '储位类型', '儲位類型', 'Storer type'),
+          ('ShelfType',      'ShelfType',      '货架类型', '貨架類型', 'Shelf type'),
+          ('Card',           'Card',           '品牌',     '品牌',     'Brand'),
+          ('Kind',           'Kind',           '类别',     '類別',     'Category'),
+          ('Item',           'Item',           '品项',     '品項',     'Item'),
+          ('Season',         'Season',         '季节',     '季節',     'Season'),
+          ('Series',         'Series',         '系列',     '系列',     'Series'),
+          ('Model',          'Model',          '款型',     '款型',     'Model'),
+          ('ClothesVersion', 'ClothesVersion', '版型',     '版型',     'Clothes version'),
+          ('MatType',        'MatType',        '材质类型', '材質類型', 'Material type'),
+          ('StorerCodeRule', 'Rlue',           '规则',     '規則',     'Rule')
+      ) AS b(m, p, cn, tw, en)
+      CROSS JOIN (VALUES ('Code', '代码', '代碼', ' code', 1), ('Name', '名称', '名稱', ' name', 2)) AS t(f, cn, tw, en, seq)
+      UNION ALL
+      SELECT 'SysState', l || 'StateName', '名称', '名稱', 'Name', 1
+      FROM unnest(ARRAY['CN', 'TW', 'EN', 'JP', 'KR']) AS l
 ) AS v(m, f, cn, tw, en, seq)
 ON CONFLICT DO NOTHING;
 
@@ -231,60 +206,40 @@ ON CONFLICT DO NOTHING;
 -- =====================================================================
 INSERT INTO Sys_SingleRefer (ModuleCode, RefTableName, RefFieldName) VALUES
     ('Storer',          'Wms_Inv_MaterialStorer', 'StorerID'),
-    ('Stock',           'Wms_Bas_Storer',         'StockID'),
-    ('Wms_Bas_Stock',   'Wms_Bas_Storer',         'StockID'),
-    ('SubArea',         'Wms_Bas_Storer',         'SubareaID'),
-    ('Wms_Bas_SubArea', 'Wms_Bas_Storer',         'SubareaID'),
-    ('Wms_Bas_SubArea', 'Wms_Bas_Passway',        'SubAreaID'),
-    ('Passway',         'Wms_Bas_Storer',         'PassagewayID'),
-    ('Wms_Bas_Passway', 'Wms_Bas_Storer',         'PassagewayID'),
-    ('StorerType',      'Wms_Bas_Storer',         'StorerTypeID'),
-    ('StorerType',      'Wms_Bas_StorerTypeSub',  'StorerTypeID'),
     ('ShelfType',       'Wms_Bas_Storer',         'ShelfTypeID')
 ON CONFLICT DO NOTHING;
 
 -- =====================================================================
 -- 数据同步模块（中心服务器拥有的基础资料）
 -- =====================================================================
-INSERT INTO Sys_SyncModule (ModuleCode, ModuleName, TableName, KeyFieldName, SyncTimeType, WhereList, Seq) VALUES
-    ('Stock',          '仓库资料',     'Wms_Bas_Stock',          'StockID',
-        '1', 'CompanyID = {CompanyID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 1),
-    ('SubArea',        '分区资料',     'Wms_Bas_SubArea',        'SubAreaID',
-        '1', 'CompanyID = {CompanyID} And StockID = {StockID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 2),
-    ('Passway',        '通道资料',     'Wms_Bas_Passway',        'PasswayID',
-        '1', 'CompanyID = {CompanyID} And StockID = {StockID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 3),
-    ('StorerType',     '储位类型',     'Wms_Bas_StorerType',     'StorerTypeID',
-        '1', 'CompanyID = {CompanyID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 4),
-    ('ShelfType',      '货架类型',     'SD_Bas_ShelfType',       'ShelfTypeID',
-        '1', 'CompanyID = {CompanyID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 6),
-    ('StorerTypeSub',  '款型储位类型', 'Wms_Bas_StorerTypeSub',  'StorerTypeSubID',
-        '1', 'CompanyID = {CompanyID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 7),
-    ('StorerCodeRule', '储位编码规则', 'Wms_Bas_StorerCodeRule', 'CompanyID,Seq',
-        '1', 'CompanyID = {CompanyID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 8),
-    ('Storer',         '储位资料',     'Wms_Bas_Storer',         'CompanyID,StorerID',
-        '1', 'CompanyID = {CompanyID} And StockID = {StockID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 9),
-    ('Card',           '品牌资料',     'Bas_Card',               'CardID',
-        '0', 'CompanyID In ({CompanyID}, ''00000000'') And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 10),
-    ('Kind',           '类别资料',     'Bas_Kind',               'KindID',
-        '0', 'CompanyID In ({CompanyID}, ''00000000'') And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 11),
-    ('Item',           '品项资料',     'Bas_Item',               'ItemID',
-        '0', 'CompanyID In ({CompanyID}, ''00000000'') And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 12),
-    ('Season',         '季节资料',     'Bas_Season',             'SeasonID',
-        '0', 'CompanyID In ({CompanyID}, ''00000000'') And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 13),
-    ('Series',         '系列资料',     'Bas_Series',             'SeriesID',
-        '0', 'CompanyID In ({CompanyID}, ''00000000'') And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 14),
-    ('Model',          '款型资料',     'Bas_Model',              'ModelID',
-        '0', 'CompanyID In ({CompanyID}, ''00000000'') And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 15),
-    ('ClothesVersion', '版型资料',     'Bas_ClothesVersion',     'ClothesVersionID',
-        '0', 'CompanyID In ({CompanyID}, ''00000000'') And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 16),
-    ('MatType',        '材质类型',     'Bas_MatType',            'MatTypeID',
-        '0', 'CompanyID In ({CompanyID}, ''00000000'') And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 17),
-    ('InterCompany',   '往来单位',     'Bas_InterCompany',       'VendCustID',
-        '0', 'CompanyID In ({CompanyID}, ''00000000'') And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 18),
-    ('Personnel',      '人员资料',     'Bas_Personnel',          'PersonnelID',
-        '1', 'CompanyID = {CompanyID} And StockID = {StockID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 19),
-    ('Cart',           '推车资料',     'Wms_Bas_Cart',           'CartID',
-        '1', 'CompanyID = {CompanyID} And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', 20)
+-- 范围：C 本公司，S 本公司的本仓库，G 本公司与共用公司 00000000（按日下载）
+INSERT INTO Sys_SyncModule (ModuleCode, ModuleName, TableName, KeyFieldName, SyncTimeType, WhereList, Seq)
+SELECT v.m, v.n, v.t, v.k, CASE v.sc WHEN 'G' THEN '0' ELSE '1' END,
+       CASE v.sc WHEN 'C' THEN 'CompanyID = {CompanyID}'
+                 WHEN 'S' THEN 'CompanyID = {CompanyID} And StockID = {StockID}'
+                 ELSE 'CompanyID In ({CompanyID}, ''00000000'')' END
+       || ' And ModifyDTM >= {StartTime} And ModifyDTM <= {EndTime}', v.seq
+FROM (VALUES
+    ('Stock',          '仓库资料',     'Wms_Bas_Stock',          'StockID',            'C',  1),
+    ('SubArea',        '分区资料',     'Wms_Bas_SubArea',        'SubAreaID',          'S',  2),
+    ('Passway',        '通道资料',     'Wms_Bas_Passway',        'PasswayID',          'S',  3),
+    ('StorerType',     '储位类型',     'Wms_Bas_StorerType',     'StorerTypeID',       'C',  4),
+    ('ShelfType',      '货架类型',     'SD_Bas_ShelfType',       'ShelfTypeID',        'C',  6),
+    ('StorerTypeSub',  '款型储位类型', 'Wms_Bas_StorerTypeSub',  'StorerTypeSubID',    'C',  7),
+    ('StorerCodeRule', '储位编码规则', 'Wms_Bas_StorerCodeRule', 'CompanyID,Seq',      'C',  8),
+    ('Storer',         '储位资料',     'Wms_Bas_Storer',         'CompanyID,StorerID', 'S',  9),
+    ('Card',           '品牌资料',     'Bas_Card',               'CardID',             'G', 10),
+    ('Kind',           '类别资料',     'Bas_Kind',               'KindID',             'G', 11),
+    ('Item',           '品项资料',     'Bas_Item',               'ItemID',             'G', 12),
+    ('Season',         '季节资料',     'Bas_Season',             'SeasonID',           'G', 13),
+    ('Series',         '系列资料',     'Bas_Series',             'SeriesID',           'G', 14),
+    ('Model',          '款型资料',     'Bas_Model',              'ModelID',            'G', 15),
+    ('ClothesVersion', '版型资料',     'Bas_ClothesVersion',     'ClothesVersionID',   'G', 16),
+    ('MatType',        '材质类型',     'Bas_MatType',            'MatTypeID',          'G', 17),
+    ('InterCompany',   '往来单位',     'Bas_InterCompany',       'VendCustID',         'G', 18),
+    ('Personnel',      '人员资料',     'Bas_Personnel',          'PersonnelID',        'S', 19),
+    ('Cart',           '推车资料',     'Wms_Bas_Cart',           'CartID',             'C', 20)
+) AS v(m, n, t, k, sc, seq)
 ON CONFLICT DO NOTHING;
 
 -- =====================================================================

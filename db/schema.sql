@@ -112,7 +112,6 @@ CREATE TABLE Sys_SyncModuleDetail (
 
 -- 下载记录
 CREATE TABLE Wms_SyncLog (
-    SyncLogID      bigserial    PRIMARY KEY,
     CompanyID      varchar(8),
     ModuleCode     varchar(50),
     TableName      varchar(100),
@@ -135,19 +134,18 @@ CREATE TABLE Wms_Bas_Stock (
     IsObject       integer      NOT NULL DEFAULT 1,
     IsStorer       integer      NOT NULL DEFAULT 1,
     AllowUsed      boolean      NOT NULL DEFAULT true,
-    Remark         varchar(200),
     ModifyDTM      timestamp    DEFAULT now()
 );
 
 -- 仓管仓库
 CREATE VIEW vwWMS_Stock AS
-SELECT CompanyID, StockID, StockCode, StockName, IsObject, IsStorer, AllowUsed, Remark, ModifyDTM
+SELECT CompanyID, StockID, StockCode, StockName, IsObject, IsStorer, AllowUsed, ModifyDTM
 FROM   Wms_Bas_Stock
 WHERE  IsStorer = 1;
 
 -- 全部仓库
 CREATE VIEW vwWMS_BasStock AS
-SELECT CompanyID, StockID, StockCode, StockName, IsObject, IsStorer, AllowUsed, Remark, ModifyDTM
+SELECT CompanyID, StockID, StockCode, StockName, IsObject, IsStorer, AllowUsed, ModifyDTM
 FROM   Wms_Bas_Stock;
 
 -- 分区
@@ -158,7 +156,6 @@ CREATE TABLE Wms_Bas_SubArea (
     SubAreaName    varchar(100),
     StockID        varchar(16),
     AllowUsed      boolean      NOT NULL DEFAULT true,
-    Remark         varchar(200),
     ModifyDTM      timestamp    DEFAULT now()
 );
 
@@ -171,43 +168,33 @@ CREATE TABLE Wms_Bas_Passway (
     StockID        varchar(16),
     SubAreaID      varchar(16),
     AllowUsed      boolean      NOT NULL DEFAULT true,
-    Remark         varchar(200),
     ModifyDTM      timestamp    DEFAULT now()
 );
 
--- 储位类型（仓管）
-CREATE TABLE Wms_Bas_StorerType (
-    CompanyID      varchar(8)   NOT NULL,
-    StorerTypeID   varchar(16)  NOT NULL PRIMARY KEY,
-    StorerTypeCode varchar(50)  NOT NULL,
-    StorerTypeName varchar(100),
-    Length         numeric(18,2) NOT NULL DEFAULT 0,
-    Width          numeric(18,2) NOT NULL DEFAULT 0,
-    High           numeric(18,2) NOT NULL DEFAULT 0,
-    Cubage         numeric(18,2) NOT NULL DEFAULT 0,
-    AllowUsed      boolean      NOT NULL DEFAULT true,
-    Remark         varchar(200),
-    ModifyDTM      timestamp    DEFAULT now()
-);
+-- 储位类型（仓管 Wms_Bas_StorerType）与货架类型（SD_Bas_ShelfType）：同样的栏位，前缀为 StorerType、ShelfType
+DO $$
+DECLARE
+    t text[];
+BEGIN
+    FOREACH t SLICE 1 IN ARRAY ARRAY[['Wms_Bas_StorerType', 'StorerType'], ['SD_Bas_ShelfType', 'ShelfType']] LOOP
+        EXECUTE format('CREATE TABLE %1$s (
+            CompanyID   varchar(8)    NOT NULL,
+            %2$sID      varchar(16)   NOT NULL PRIMARY KEY,
+            %2$sCode    varchar(50)   NOT NULL,
+            %2$sName    varchar(100),
+            Length      numeric(18,2) NOT NULL DEFAULT 0,
+            Width       numeric(18,2) NOT NULL DEFAULT 0,
+            High        numeric(18,2) NOT NULL DEFAULT 0,
+            Cubage      numeric(18,2) NOT NULL DEFAULT 0,
+            AllowUsed   boolean       NOT NULL DEFAULT true,
+            ModifyDTM   timestamp     DEFAULT now())', t[1], t[2]);
+    END LOOP;
+END;
+$$;
 
 -- 储位类型（与仓管的储位类型为同一资料）
 CREATE VIEW SD_Bas_StorerType AS
 SELECT * FROM Wms_Bas_StorerType;
-
--- 货架类型
-CREATE TABLE SD_Bas_ShelfType (
-    CompanyID      varchar(8)   NOT NULL,
-    ShelfTypeID    varchar(16)  NOT NULL PRIMARY KEY,
-    ShelfTypeCode  varchar(50)  NOT NULL,
-    ShelfTypeName  varchar(100),
-    Length         numeric(18,2) NOT NULL DEFAULT 0,
-    Width          numeric(18,2) NOT NULL DEFAULT 0,
-    High           numeric(18,2) NOT NULL DEFAULT 0,
-    Cubage         numeric(18,2) NOT NULL DEFAULT 0,
-    AllowUsed      boolean      NOT NULL DEFAULT true,
-    Remark         varchar(200),
-    ModifyDTM      timestamp    DEFAULT now()
-);
 
 -- 款型可用的储位类型
 CREATE TABLE Wms_Bas_StorerTypeSub (
@@ -219,85 +206,22 @@ CREATE TABLE Wms_Bas_StorerTypeSub (
     UNIQUE (CompanyID, ModelID, StorerTypeID)
 );
 
--- 品牌
-CREATE TABLE Bas_Card (
-    CompanyID      varchar(8)   NOT NULL,
-    CardID         varchar(16)  NOT NULL PRIMARY KEY,
-    CardCode       varchar(50)  NOT NULL,
-    CardName       varchar(100),
-    AllowUsed      boolean      NOT NULL DEFAULT true,
-    ModifyDTM      timestamp    DEFAULT now()
-);
-
--- 类别
-CREATE TABLE Bas_Kind (
-    CompanyID      varchar(8)   NOT NULL,
-    KindID         varchar(16)  NOT NULL PRIMARY KEY,
-    KindCode       varchar(50)  NOT NULL,
-    KindName       varchar(100),
-    AllowUsed      boolean      NOT NULL DEFAULT true,
-    ModifyDTM      timestamp    DEFAULT now()
-);
-
--- 品项
-CREATE TABLE Bas_Item (
-    CompanyID      varchar(8)   NOT NULL,
-    ItemID         varchar(16)  NOT NULL PRIMARY KEY,
-    ItemCode       varchar(50)  NOT NULL,
-    ItemName       varchar(100),
-    AllowUsed      boolean      NOT NULL DEFAULT true,
-    ModifyDTM      timestamp    DEFAULT now()
-);
-
--- 季节
-CREATE TABLE Bas_Season (
-    CompanyID      varchar(8)   NOT NULL,
-    SeasonID       varchar(16)  NOT NULL PRIMARY KEY,
-    SeasonCode     varchar(50)  NOT NULL,
-    SeasonName     varchar(100),
-    AllowUsed      boolean      NOT NULL DEFAULT true,
-    ModifyDTM      timestamp    DEFAULT now()
-);
-
--- 系列
-CREATE TABLE Bas_Series (
-    CompanyID      varchar(8)   NOT NULL,
-    SeriesID       varchar(16)  NOT NULL PRIMARY KEY,
-    SeriesCode     varchar(50)  NOT NULL,
-    SeriesName     varchar(100),
-    AllowUsed      boolean      NOT NULL DEFAULT true,
-    ModifyDTM      timestamp    DEFAULT now()
-);
-
--- 款型
-CREATE TABLE Bas_Model (
-    CompanyID      varchar(8)   NOT NULL,
-    ModelID        varchar(16)  NOT NULL PRIMARY KEY,
-    ModelCode      varchar(50)  NOT NULL,
-    ModelName      varchar(100),
-    AllowUsed      boolean      NOT NULL DEFAULT true,
-    ModifyDTM      timestamp    DEFAULT now()
-);
-
--- 版型
-CREATE TABLE Bas_ClothesVersion (
-    CompanyID          varchar(8)   NOT NULL,
-    ClothesVersionID   varchar(16)  NOT NULL PRIMARY KEY,
-    ClothesVersionCode varchar(50)  NOT NULL,
-    ClothesVersionName varchar(100),
-    AllowUsed          boolean      NOT NULL DEFAULT true,
-    ModifyDTM          timestamp    DEFAULT now()
-);
-
--- 材质类型
-CREATE TABLE Bas_MatType (
-    CompanyID      varchar(8)   NOT NULL,
-    MatTypeID      varchar(16)  NOT NULL PRIMARY KEY,
-    MatTypeCode    varchar(50)  NOT NULL,
-    MatTypeName    varchar(100),
-    AllowUsed      boolean      NOT NULL DEFAULT true,
-    ModifyDTM      timestamp    DEFAULT now()
-);
+-- 品牌、类别、品项、季节、系列、款型、版型、材质类型：表 Bas_<前缀>，栏位 <前缀>ID、<前缀>Code、<前缀>Name
+DO $$
+DECLARE
+    p text;
+BEGIN
+    FOREACH p IN ARRAY ARRAY['Card', 'Kind', 'Item', 'Season', 'Series', 'Model', 'ClothesVersion', 'MatType'] LOOP
+        EXECUTE format('CREATE TABLE Bas_%1$s (
+            CompanyID   varchar(8)   NOT NULL,
+            %1$sID      varchar(16)  NOT NULL PRIMARY KEY,
+            %1$sCode    varchar(50)  NOT NULL,
+            %1$sName    varchar(100),
+            AllowUsed   boolean      NOT NULL DEFAULT true,
+            ModifyDTM   timestamp    DEFAULT now())', p);
+    END LOOP;
+END;
+$$;
 
 -- 往来单位（厂商/客户）
 CREATE TABLE Bas_InterCompany (
@@ -305,7 +229,6 @@ CREATE TABLE Bas_InterCompany (
     VendCustID     varchar(16)  NOT NULL PRIMARY KEY,
     VendCustCode   varchar(50)  NOT NULL,
     VendCustName   varchar(100),
-    AllowUsed      boolean      NOT NULL DEFAULT true,
     ModifyDTM      timestamp    DEFAULT now()
 );
 
@@ -316,12 +239,11 @@ CREATE TABLE Bas_Personnel (
     PersonnelCode  varchar(50)  NOT NULL,
     PersonnelName  varchar(100),
     StockID        varchar(16),
-    AllowUsed      boolean      NOT NULL DEFAULT true,
     ModifyDTM      timestamp    DEFAULT now()
 );
 
 CREATE VIEW vwWMS_Personnel AS
-SELECT CompanyID, StockID, PersonnelID, PersonnelCode, PersonnelName, AllowUsed
+SELECT CompanyID, StockID, PersonnelID, PersonnelCode, PersonnelName
 FROM   Bas_Personnel;
 
 -- 储位编码规则（层级）
@@ -339,10 +261,7 @@ CREATE TABLE Wms_Bas_StorerCodeRule (
 CREATE TABLE Wms_Bas_Cart (
     CompanyID      varchar(8)   NOT NULL,
     CartID         varchar(16)  NOT NULL PRIMARY KEY,
-    CartCode       varchar(50)  NOT NULL,
-    CartName       varchar(100),
     CartType       varchar(50),
-    AllowUsed      boolean      NOT NULL DEFAULT true,
     ModifyDTM      timestamp    DEFAULT now()
 );
 
@@ -400,7 +319,6 @@ CREATE TABLE Wms_Inv_MaterialStorer (
     StorerID       varchar(16)   NOT NULL,
     MaterialID     varchar(30)   NOT NULL,
     StorerQty      numeric(18,2) NOT NULL DEFAULT 0,
-    ModifyDTM      timestamp     DEFAULT now(),
     PRIMARY KEY (CompanyID, StorerID, MaterialID)
 );
 
@@ -412,16 +330,12 @@ SELECT S.*,
        E.CNStateName        AS ExtentName,
        SK.CNStateName       AS StorerKindName,
        SL.CNStateName       AS StoreLimitName,
-       KL.CNStateName       AS StackLimitName,
        PT.CNStateName       AS PickingTypeName,
        AB.CNStateName       AS ABCTypeName,
-       SD.CNStateName       AS StorerDirecName,
-       OK.CNStateName       AS StoreKindName,
        A.SubAreaCode,
        A.SubAreaCode        AS SubAreaName,
        P.PasswayCode,
        P.PasswayCode        AS PasswayName,
-       SH.ShelfTypeCode,
        SH.ShelfTypeName,
        T.StorerTypeCode,
        T.StorerTypeName,
@@ -446,11 +360,8 @@ LEFT JOIN Wms_Bas_Stock      K  ON K.StockID = S.StockID
 LEFT JOIN Sys_State          E  ON E.StateFixFlag  = 'ExtentCode'      AND E.StateType  = S.ExtentCode
 LEFT JOIN Sys_State          SK ON SK.StateFixFlag = 'StorerKind'      AND SK.StateType = S.StorerKind
 LEFT JOIN Sys_State          SL ON SL.StateFixFlag = 'StoreLimit'      AND SL.StateType = S.StoreLimit
-LEFT JOIN Sys_State          KL ON KL.StateFixFlag = 'StackLimit'      AND KL.StateType = S.StackLimit
 LEFT JOIN Sys_State          PT ON PT.StateFixFlag = 'PickingType'     AND PT.StateType = S.PickingType
 LEFT JOIN Sys_State          AB ON AB.StateFixFlag = 'ABC'             AND AB.StateType = S.ABCType
-LEFT JOIN Sys_State          SD ON SD.StateFixFlag = 'WMS_StorerDirec' AND SD.StateType = S.StorerDirec
-LEFT JOIN Sys_State          OK ON OK.StateFixFlag = 'StoreKind'       AND OK.StateType = S.StoreKind
 LEFT JOIN Wms_Bas_SubArea    A  ON A.SubAreaID = S.SubareaID
 LEFT JOIN Wms_Bas_Passway    P  ON P.PasswayID = S.PassagewayID
 LEFT JOIN SD_Bas_ShelfType   SH ON SH.ShelfTypeID = S.ShelfTypeID
@@ -611,7 +522,7 @@ $$;
 
 -- ---------------------------------------------------------------------
 -- spWms_StorerBatchSetting：储位批量设置
---   Opera 0：按条件（WhereSql，以 " And B." 开头，B = 储位表）查询公司的储位；
+--   Opera 0：按条件（WhereSql，以 " And B." 开头，B = 储位资料视图）查询公司的储位；
 --   Opera 1：把 InsertSql（INSERT INTO #Tmp_Storer ...）的资料中 HaveChange = 1 的行写回储位表。
 -- ---------------------------------------------------------------------
 CREATE OR REPLACE FUNCTION spWms_StorerBatchSetting(p_CompanyID text, p_Lang text, p_InsertSql text, p_WhereSql text, p_Opera integer)
@@ -660,20 +571,12 @@ BEGIN
     END IF;
 
     RETURN QUERY EXECUTE
-        'SELECT 0, 0, B.CompanyID, B.StorerID, B.StorerCode, K.StockName, A.SubAreaCode, P.PasswayCode,
+        'SELECT 0, 0, B.CompanyID, B.StorerID, B.StorerCode, B.StockName, B.SubAreaCode, B.PasswayCode,
                 wms_state_name(''ABC'', B.ABCType, $2)::varchar,
-                B.CardID, C.CardName, B.KindID, D.KindName, B.ModelID, M.ModelName,
-                B.SeasonID, S.SeasonName, B.StorerTypeID, T.StorerTypeName,
+                B.CardID, B.CardName, B.KindID, B.KindName, B.ModelID, B.ModelName,
+                B.SeasonID, B.SeasonName, B.StorerTypeID, B.StorerTypeName,
                 B.CanMiscible, B.IsFrozen, B.StorerKind, B.ExtentCode
-           FROM Wms_Bas_Storer B
-           LEFT JOIN Wms_Bas_Stock      K ON K.StockID = B.StockID
-           LEFT JOIN Wms_Bas_SubArea    A ON A.SubAreaID = B.SubareaID
-           LEFT JOIN Wms_Bas_Passway    P ON P.PasswayID = B.PassagewayID
-           LEFT JOIN Bas_Card           C ON C.CardID = B.CardID
-           LEFT JOIN Bas_Kind           D ON D.KindID = B.KindID
-           LEFT JOIN Bas_Model          M ON M.ModelID = B.ModelID
-           LEFT JOIN Bas_Season         S ON S.SeasonID = B.SeasonID
-           LEFT JOIN Wms_Bas_StorerType T ON T.StorerTypeID = B.StorerTypeID
+           FROM vwWMS_Bas_Storer B
           WHERE B.CompanyID = $1 ' || v_where || '
           ORDER BY B.StorerCode'
         USING v_company, v_lang;
@@ -702,7 +605,7 @@ $$;
 
 -- ---------------------------------------------------------------------
 -- spWMS_Bas_StorerImport：储位导入
---   建立临时表 tmp_import（= #Tmp_Import），执行 SqlCommand 的 INSERT 语句，
+--   建立临时表 tmp_import（= #Tmp_Import，栏位为储位资料的字段），执行 SqlCommand 的 INSERT 语句，
 --   把输入的代码/名称转为ID，按储位资料画面的检查规则检查每一行，
 --   正确的行以新的 StorerID 存入 Wms_Bas_Storer，返回全部行（IsWrong 0/1，WrongDes 错误说明）。
 -- ---------------------------------------------------------------------
@@ -727,261 +630,156 @@ LANGUAGE plpgsql AS $$
 DECLARE
     v_company text := btrim(coalesce($1, ''));
     v_lang    text := upper(btrim(coalesce(nullif($2, ''), 'CN')));
-    v_sql     text := coalesce($3, '');
+    v_sep     text;
     v_simple  boolean;
     v_cols    text;
+    v_trim    text;
     v_stmt    text;
     v_no      bigint;
-    v_sep     text;
 BEGIN
     v_sep := CASE WHEN v_lang IN ('CN', 'TW') THEN '；' ELSE '; ' END;
     -- 收费标准客户（简化的储位画面）：款型、储位类型不必输入
     v_simple := coalesce((SELECT btrim(D.SysParaValue) FROM Sys_ParameterDetail D
                           WHERE D.CompanyID = v_company AND D.SysParaCode = 'C0035'), '0') = '1';
 
-    -- #Tmp_Import：储位资料的全部字段（文字）
-    SELECT string_agg(quote_ident(f) || ' text', ', ' ORDER BY f) INTO v_cols
-    FROM (SELECT lower(F.FieldName) AS f FROM Sys_SingleField F WHERE F.ModuleCode = 'Storer'
-          UNION
-          SELECT unnest(ARRAY['storercode','storername','stockid','stockcode','stockname','extentcode','extentname',
-                 'subareaid','subareacode','subareaname','passagewayid','passwaycode','passwayname',
-                 'shelftypeid','shelftypecode','shelftypename','storertypeid','storertypecode','storertypename',
-                 'pickingtype','pickingtypename','abctype','abctypename','cardid','cardcode','cardname',
-                 'kindid','kindcode','kindname','itemid','itemcode','itemname','seasonid','seasoncode','seasonname',
-                 'seriesid','seriescode','seriesname','modelid','modelcode','modelname',
-                 'clothesversionid','clothesversioncode','clothesversionname','mattypeid','mattypecode','mattypename',
-                 'storelimit','storelimitname','stacklimit','stacklimitname','storerdirec','storerdirecname',
-                 'canmiscible','isfrozen','isused','allowused','remark'])) x
-    WHERE f <> 'importrowno';
+    -- #Tmp_Import：储位资料的全部字段（文字）；载入后去掉前后空白，空字符串为 NULL
+    SELECT string_agg(f || ' varchar', ', '), string_agg(format('%1$s = nullif(btrim(%1$s), '''')', f), ', ')
+    INTO v_cols, v_trim
+    FROM (SELECT lower(F.FieldName) AS f FROM Sys_SingleField F WHERE F.ModuleCode = 'Storer') x;
 
     IF to_regclass('pg_temp.tmp_import') IS NOT NULL THEN DROP TABLE pg_temp.tmp_import; END IF;
     IF to_regclass('pg_temp.tmp_import_chk') IS NOT NULL THEN DROP TABLE pg_temp.tmp_import_chk; END IF;
     EXECUTE 'CREATE TEMP TABLE tmp_import (importrowno bigserial, ' || v_cols || ')';
-
-    v_sql := regexp_replace(v_sql, '#tmp_import\M', 'tmp_import', 'gi');
-    FOR v_stmt IN SELECT s FROM wms_split_sql(v_sql) AS s LOOP
+    FOR v_stmt IN SELECT s FROM wms_split_sql(regexp_replace(coalesce($3, ''), '#tmp_import\M', 'tmp_import', 'gi')) AS s LOOP
         EXECUTE v_stmt;
     END LOOP;
+    EXECUTE 'UPDATE tmp_import SET ' || v_trim;
 
-    CREATE TEMP TABLE tmp_import_chk (
-        RowNo bigint, Des text,
-        t_code text, t_name text, t_stock text, t_extent text, t_subarea text, t_passway text, t_shelf text,
-        t_stype text, t_picking text, t_abc text, t_card text, t_kind text, t_item text, t_season text,
-        t_series text, t_model text, t_cv text, t_mat text, t_storelimit text, t_stacklimit text, t_direc text,
-        t_canmiscible text, t_isfrozen text, t_isused text, t_allowused text, t_remark text,
-        d_stock text, d_extent text, d_subarea text, d_passway text, d_shelf text, d_stype text, d_picking text,
-        d_abc text, d_cardcode text, d_cardname text, d_kind text, d_item text, d_seasoncode text, d_seasonname text,
-        d_series text, d_model text, d_cv text, d_mat text, d_storelimit text,
-        r_stock text, r_extent integer, r_subarea text, r_passway text, r_shelf text, r_stype text,
-        r_picking integer, r_abc integer, r_card text, r_kind text, r_item text, r_season text, r_series text,
-        r_model text, r_cv text, r_mat text, r_storelimit integer, r_stacklimit integer, r_direc integer,
-        r_storerkind integer, r_way text, r_ranklay text, r_storerid text,
-        r_length numeric(18,2), r_width numeric(18,2), r_high numeric(18,2), r_cubage numeric(18,2),
-        r_canmiscible boolean, r_isfrozen boolean, r_isused boolean, r_allowused boolean);
+    -- 输入的代码/名称转为ID；默认值同画面：区域类型决定储位类别、代码拆分、拣货类型、储位限制与可否混放
+    CREATE TEMP TABLE tmp_import_chk AS
+    SELECT I.*, R.r_stock, R.r_extent, R.r_stype, A.r_subarea, P.r_passway,
+           wms_base_id('SD_Bas_ShelfType', 'ShelfType', v_company, I.shelftypename)::varchar AS r_shelf,
+           wms_base_id('Bas_Card', 'Card', v_company, coalesce(I.cardcode, I.cardname))::varchar AS r_card,
+           wms_base_id('Bas_Kind', 'Kind', v_company, I.kindname)::varchar AS r_kind,
+           wms_base_id('Bas_Item', 'Item', v_company, I.itemname)::varchar AS r_item,
+           wms_base_id('Bas_Season', 'Season', v_company, coalesce(I.seasoncode, I.seasonname))::varchar AS r_season,
+           wms_base_id('Bas_Series', 'Series', v_company, I.seriesname)::varchar AS r_series,
+           wms_base_id('Bas_Model', 'Model', v_company, I.modelname)::varchar AS r_model,
+           wms_base_id('Bas_ClothesVersion', 'ClothesVersion', v_company, I.clothesversionname)::varchar AS r_cv,
+           wms_base_id('Bas_MatType', 'MatType', v_company, I.mattypename)::varchar AS r_mat,
+           wms_state_type('ABC', I.abctypename, v_lang) AS r_abc,
+           CASE WHEN R.r_extent IN (2, 3) OR I.pickingtypename IS NOT NULL
+                THEN wms_state_type('PickingType', I.pickingtypename, v_lang) ELSE 1 END AS r_picking,
+           CASE WHEN R.r_extent IN (2, 3) THEN NULL ELSE 2 END AS r_storelimit,
+           CASE WHEN R.r_extent IN (2, 3) THEN false ELSE wms_to_bool(I.canmiscible, false) END AS r_canmiscible,
+           CASE R.r_extent WHEN 2 THEN 1 WHEN 3 THEN 3 ELSE 2 END AS r_storerkind,
+           CASE R.r_extent WHEN 0 THEN left(I.storercode, 2) WHEN 1 THEN left(I.storercode, 1) ELSE '' END::varchar AS r_way,
+           CASE R.r_extent WHEN 0 THEN substr(I.storercode, 3) WHEN 1 THEN substr(I.storercode, 2) ELSE I.storercode END::varchar AS r_ranklay,
+           coalesce(T.Length, 0)::numeric(18,2) AS r_length, coalesce(T.Width, 0)::numeric(18,2) AS r_width,
+           coalesce(T.High, 0)::numeric(18,2) AS r_high, coalesce(T.Cubage, 0)::numeric(18,2) AS r_cubage,
+           NULL::varchar AS Des, NULL::varchar AS r_storerid
+    FROM tmp_import I
+    CROSS JOIN LATERAL (
+        SELECT (SELECT K.StockID FROM Wms_Bas_Stock K
+                WHERE K.CompanyID = v_company AND I.stockname IN (K.StockCode, K.StockName, K.StockID)
+                ORDER BY (K.StockCode = I.stockname) DESC, K.StockID LIMIT 1) AS r_stock,
+               wms_state_type('ExtentCode', I.extentname, v_lang) AS r_extent,
+               wms_base_id('Wms_Bas_StorerType', 'StorerType', v_company, I.storertypename)::varchar AS r_stype) R
+    LEFT JOIN LATERAL (
+        SELECT A.SubAreaID AS r_subarea FROM Wms_Bas_SubArea A
+        WHERE A.CompanyID = v_company AND A.StockID = R.r_stock AND A.AllowUsed
+          AND I.subareaname IN (A.SubAreaCode, A.SubAreaName, A.SubAreaID)
+        ORDER BY (A.SubAreaCode = I.subareaname) DESC, A.SubAreaID LIMIT 1) A ON true
+    LEFT JOIN LATERAL (
+        SELECT P.PasswayID AS r_passway FROM Wms_Bas_Passway P
+        WHERE P.CompanyID = v_company AND P.StockID = R.r_stock AND P.AllowUsed
+          AND (A.r_subarea IS NULL OR P.SubAreaID IS NULL OR P.SubAreaID = A.r_subarea)
+          AND I.passwayname IN (P.PasswayCode, P.PasswayName, P.PasswayID)
+        ORDER BY (P.SubAreaID = A.r_subarea) DESC NULLS LAST, (P.PasswayCode = I.passwayname) DESC, P.PasswayID
+        LIMIT 1) P ON true
+    LEFT JOIN Wms_Bas_StorerType T ON T.StorerTypeID = R.r_stype;
 
-    INSERT INTO tmp_import_chk (RowNo, t_code, t_name, t_stock, t_extent, t_subarea, t_passway, t_shelf, t_stype,
-        t_picking, t_abc, t_card, t_kind, t_item, t_season, t_series, t_model, t_cv, t_mat, t_storelimit,
-        t_stacklimit, t_direc, t_canmiscible, t_isfrozen, t_isused, t_allowused, t_remark,
-        d_stock, d_extent, d_subarea, d_passway, d_shelf, d_stype, d_picking, d_abc, d_cardcode, d_cardname,
-        d_kind, d_item, d_seasoncode, d_seasonname, d_series, d_model, d_cv, d_mat, d_storelimit)
-    SELECT I.importrowno,
-           nullif(btrim(I.storercode), ''), nullif(btrim(I.storername), ''),
-           coalesce(nullif(btrim(I.stockname), ''), nullif(btrim(I.stockcode), ''), nullif(btrim(I.stockid), '')),
-           coalesce(nullif(btrim(I.extentname), ''), nullif(btrim(I.extentcode), '')),
-           coalesce(nullif(btrim(I.subareaname), ''), nullif(btrim(I.subareacode), ''), nullif(btrim(I.subareaid), '')),
-           coalesce(nullif(btrim(I.passwayname), ''), nullif(btrim(I.passwaycode), ''), nullif(btrim(I.passagewayid), '')),
-           coalesce(nullif(btrim(I.shelftypename), ''), nullif(btrim(I.shelftypecode), ''), nullif(btrim(I.shelftypeid), '')),
-           coalesce(nullif(btrim(I.storertypename), ''), nullif(btrim(I.storertypecode), ''), nullif(btrim(I.storertypeid), '')),
-           coalesce(nullif(btrim(I.pickingtypename), ''), nullif(btrim(I.pickingtype), '')),
-           coalesce(nullif(btrim(I.abctypename), ''), nullif(btrim(I.abctype), '')),
-           coalesce(nullif(btrim(I.cardcode), ''), nullif(btrim(I.cardname), ''), nullif(btrim(I.cardid), '')),
-           coalesce(nullif(btrim(I.kindname), ''), nullif(btrim(I.kindcode), ''), nullif(btrim(I.kindid), '')),
-           coalesce(nullif(btrim(I.itemname), ''), nullif(btrim(I.itemcode), ''), nullif(btrim(I.itemid), '')),
-           coalesce(nullif(btrim(I.seasoncode), ''), nullif(btrim(I.seasonname), ''), nullif(btrim(I.seasonid), '')),
-           coalesce(nullif(btrim(I.seriesname), ''), nullif(btrim(I.seriescode), ''), nullif(btrim(I.seriesid), '')),
-           coalesce(nullif(btrim(I.modelname), ''), nullif(btrim(I.modelcode), ''), nullif(btrim(I.modelid), '')),
-           coalesce(nullif(btrim(I.clothesversionname), ''), nullif(btrim(I.clothesversioncode), ''), nullif(btrim(I.clothesversionid), '')),
-           coalesce(nullif(btrim(I.mattypename), ''), nullif(btrim(I.mattypecode), ''), nullif(btrim(I.mattypeid), '')),
-           coalesce(nullif(btrim(I.storelimitname), ''), nullif(btrim(I.storelimit), '')),
-           coalesce(nullif(btrim(I.stacklimitname), ''), nullif(btrim(I.stacklimit), '')),
-           coalesce(nullif(btrim(I.storerdirecname), ''), nullif(btrim(I.storerdirec), '')),
-           I.canmiscible, I.isfrozen, I.isused, I.allowused, nullif(btrim(I.remark), ''),
-           I.stockname, I.extentname, I.subareaname, I.passwayname, I.shelftypename, I.storertypename,
-           I.pickingtypename, I.abctypename, I.cardcode, I.cardname, I.kindname, I.itemname, I.seasoncode,
-           I.seasonname, I.seriesname, I.modelname, I.clothesversionname, I.mattypename, I.storelimitname
-    FROM tmp_import I;
+    -- 检查（同储位资料画面的 CheckData）：每项为 (不符合, 字段, 提示, 输入值)，按顺序以分隔符连接；
+    -- “不存在”只在有输入值时检查
+    UPDATE tmp_import_chk C SET Des = x.des
+    FROM (SELECT C2.importrowno,
+                 string_agg(wms_field_title('Storer', m.f, v_lang) || coalesce('[' || m.v || ']', '') || wms_msg(m.k, v_lang),
+                            v_sep ORDER BY m.n) AS des
+          FROM tmp_import_chk C2
+          CROSS JOIN LATERAL (VALUES
+              (1,  C2.stockname IS NULL, 'StockID', 'Empty', NULL),
+              (2,  C2.r_stock IS NULL, 'StockID', 'NotExists', C2.stockname),
+              (3,  C2.extentname IS NULL, 'ExtentCode', 'Empty', NULL),
+              (4,  C2.r_extent IS NULL, 'ExtentCode', 'NotExists', C2.extentname),
+              (5,  C2.r_extent IN (0, 1) AND C2.subareaname IS NULL, 'SubareaID', 'Empty', NULL),
+              (6,  C2.r_stock IS NOT NULL AND C2.r_subarea IS NULL, 'SubareaID', 'NotExists', C2.subareaname),
+              (7,  C2.r_extent = 0 AND C2.passwayname IS NULL, 'PassagewayID', 'Empty', NULL),
+              (8,  C2.r_stock IS NOT NULL AND C2.r_passway IS NULL, 'PassagewayID', 'NotExists', C2.passwayname),
+              (9,  C2.storercode IS NULL OR (C2.r_extent IS NOT NULL AND coalesce(C2.r_ranklay, '') = ''), 'StorerCode', 'Empty', NULL),
+              (10, length(C2.storercode) > 50 OR length(C2.r_ranklay) > CASE WHEN C2.r_extent = 0 THEN 6 ELSE 20 END,
+                   'StorerCode', 'TooLong', C2.storercode),
+              (11, length(C2.storername) > 100, 'StorerName', 'TooLong', NULL),
+              (12, length(C2.remark) > 200, 'Remark', 'TooLong', NULL),
+              (13, NOT v_simple AND C2.r_extent = 0 AND C2.modelname IS NULL, 'ModelID', 'Empty', NULL),
+              (14, NOT v_simple AND C2.r_extent IN (0, 1) AND C2.storertypename IS NULL, 'StorerTypeID', 'Empty', NULL),
+              (15, C2.r_shelf IS NULL, 'ShelfTypeID', 'NotExists', C2.shelftypename),
+              (16, C2.r_stype IS NULL, 'StorerTypeID', 'NotExists', C2.storertypename),
+              (17, C2.r_picking IS NULL, 'PickingType', 'NotExists', C2.pickingtypename),
+              (18, C2.r_abc IS NULL, 'ABCType', 'NotExists', C2.abctypename),
+              (19, C2.r_card IS NULL, 'CardID', 'NotExists', coalesce(C2.cardcode, C2.cardname)),
+              (20, C2.r_kind IS NULL, 'KindID', 'NotExists', C2.kindname),
+              (21, C2.r_item IS NULL, 'ItemID', 'NotExists', C2.itemname),
+              (22, C2.r_season IS NULL, 'SeasonID', 'NotExists', coalesce(C2.seasoncode, C2.seasonname)),
+              (23, C2.r_series IS NULL, 'SeriesID', 'NotExists', C2.seriesname),
+              (24, C2.r_model IS NULL, 'ModelID', 'NotExists', C2.modelname),
+              (25, C2.r_cv IS NULL, 'ClothesVersionID', 'NotExists', C2.clothesversionname),
+              (26, C2.r_mat IS NULL, 'MatTypeID', 'NotExists', C2.mattypename),
+              -- 同一仓库的储位代码：导入资料中重复、或已存在
+              (27, EXISTS (SELECT 1 FROM tmp_import_chk C3
+                           WHERE C3.r_stock = C2.r_stock AND C3.storercode = C2.storercode AND C3.importrowno < C2.importrowno),
+                   'StorerCode', 'Repeat', C2.storercode),
+              (28, EXISTS (SELECT 1 FROM Wms_Bas_Storer S
+                           WHERE S.CompanyID = v_company AND S.StockID = C2.r_stock AND S.StorerCode = C2.storercode),
+                   'StorerCode', 'Exists', C2.storercode)
+          ) AS m(n, bad, f, k, v)
+          WHERE m.bad AND (m.k <> 'NotExists' OR m.v IS NOT NULL)
+          GROUP BY C2.importrowno) x
+    WHERE x.importrowno = C.importrowno;
 
-    -- 代码/名称转ID
-    UPDATE tmp_import_chk C SET
-        r_stock = (SELECT K.StockID FROM Wms_Bas_Stock K
-                   WHERE K.CompanyID = v_company AND C.t_stock IN (K.StockCode, K.StockName, K.StockID)
-                   ORDER BY (K.StockCode = C.t_stock) DESC, K.StockID LIMIT 1),
-        r_extent     = wms_state_type('ExtentCode', C.t_extent, v_lang),
-        r_picking    = wms_state_type('PickingType', C.t_picking, v_lang),
-        r_abc        = wms_state_type('ABC', C.t_abc, v_lang),
-        r_storelimit = wms_state_type('StoreLimit', C.t_storelimit, v_lang),
-        r_stacklimit = wms_state_type('StackLimit', C.t_stacklimit, v_lang),
-        r_direc      = wms_state_type('WMS_StorerDirec', C.t_direc, v_lang),
-        r_shelf  = wms_base_id('SD_Bas_ShelfType', 'ShelfType', v_company, C.t_shelf),
-        r_stype  = wms_base_id('Wms_Bas_StorerType', 'StorerType', v_company, C.t_stype),
-        r_card   = wms_base_id('Bas_Card', 'Card', v_company, C.t_card),
-        r_kind   = wms_base_id('Bas_Kind', 'Kind', v_company, C.t_kind),
-        r_item   = wms_base_id('Bas_Item', 'Item', v_company, C.t_item),
-        r_season = wms_base_id('Bas_Season', 'Season', v_company, C.t_season),
-        r_series = wms_base_id('Bas_Series', 'Series', v_company, C.t_series),
-        r_model  = wms_base_id('Bas_Model', 'Model', v_company, C.t_model),
-        r_cv     = wms_base_id('Bas_ClothesVersion', 'ClothesVersion', v_company, C.t_cv),
-        r_mat    = wms_base_id('Bas_MatType', 'MatType', v_company, C.t_mat);
-
-    UPDATE tmp_import_chk C SET
-        r_subarea = (SELECT A.SubAreaID FROM Wms_Bas_SubArea A
-                     WHERE A.CompanyID = v_company AND A.StockID = C.r_stock AND A.AllowUsed
-                       AND C.t_subarea IN (A.SubAreaCode, A.SubAreaName, A.SubAreaID)
-                     ORDER BY (A.SubAreaCode = C.t_subarea) DESC, A.SubAreaID LIMIT 1)
-    WHERE C.r_stock IS NOT NULL AND C.t_subarea IS NOT NULL;
-
-    UPDATE tmp_import_chk C SET
-        r_passway = (SELECT P.PasswayID FROM Wms_Bas_Passway P
-                     WHERE P.CompanyID = v_company AND P.StockID = C.r_stock AND P.AllowUsed
-                       AND (C.r_subarea IS NULL OR P.SubAreaID IS NULL OR P.SubAreaID = C.r_subarea)
-                       AND C.t_passway IN (P.PasswayCode, P.PasswayName, P.PasswayID)
-                     ORDER BY (P.SubAreaID = C.r_subarea) DESC NULLS LAST, (P.PasswayCode = C.t_passway) DESC, P.PasswayID
-                     LIMIT 1)
-    WHERE C.r_stock IS NOT NULL AND C.t_passway IS NOT NULL;
-
-    -- 与画面相同的默认值：区域类型决定储位类别、代码拆分与可否混放
-    UPDATE tmp_import_chk C SET
-        r_storerkind = CASE C.r_extent WHEN 2 THEN 1 WHEN 3 THEN 3 ELSE 2 END,
-        r_way        = CASE C.r_extent WHEN 0 THEN left(C.t_code, 2) WHEN 1 THEN left(C.t_code, 1) ELSE '' END,
-        r_ranklay    = CASE C.r_extent WHEN 0 THEN substr(C.t_code, 3) WHEN 1 THEN substr(C.t_code, 2) ELSE C.t_code END,
-        r_picking    = CASE WHEN C.r_extent IN (2, 3) THEN C.r_picking ELSE coalesce(C.r_picking, 1) END,
-        r_storelimit = CASE WHEN C.r_extent IN (2, 3) THEN C.r_storelimit ELSE coalesce(C.r_storelimit, 2) END,
-        r_direc      = coalesce(C.r_direc, 4),
-        r_canmiscible = CASE WHEN C.r_extent IN (2, 3) THEN false ELSE wms_to_bool(C.t_canmiscible, false) END,
-        r_isfrozen   = CASE WHEN C.r_extent IN (2, 3) THEN false ELSE wms_to_bool(C.t_isfrozen, false) END,
-        r_isused     = wms_to_bool(C.t_isused, false),
-        r_allowused  = wms_to_bool(C.t_allowused, true),
-        r_length = coalesce(T.Length, 0), r_width = coalesce(T.Width, 0),
-        r_high = coalesce(T.High, 0), r_cubage = coalesce(T.Cubage, 0)
-    FROM tmp_import_chk C2
-    LEFT JOIN Wms_Bas_StorerType T ON T.StorerTypeID = C2.r_stype
-    WHERE C2.RowNo = C.RowNo;
-
-    -- 检查（同储位资料画面的 CheckData）
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'StockID', v_lang) || wms_msg('Empty', v_lang))
-        WHERE C.t_stock IS NULL;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'StockID', v_lang) || '[' || C.t_stock || ']' || wms_msg('NotExists', v_lang))
-        WHERE C.t_stock IS NOT NULL AND C.r_stock IS NULL;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'ExtentCode', v_lang) || wms_msg('Empty', v_lang))
-        WHERE C.t_extent IS NULL;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'ExtentCode', v_lang) || '[' || C.t_extent || ']' || wms_msg('NotExists', v_lang))
-        WHERE C.t_extent IS NOT NULL AND C.r_extent IS NULL;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'SubareaID', v_lang) || wms_msg('Empty', v_lang))
-        WHERE C.r_extent IN (0, 1) AND C.t_subarea IS NULL;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'SubareaID', v_lang) || '[' || C.t_subarea || ']' || wms_msg('NotExists', v_lang))
-        WHERE C.r_stock IS NOT NULL AND C.t_subarea IS NOT NULL AND C.r_subarea IS NULL;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'PassagewayID', v_lang) || wms_msg('Empty', v_lang))
-        WHERE C.r_extent = 0 AND C.t_passway IS NULL;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'PassagewayID', v_lang) || '[' || C.t_passway || ']' || wms_msg('NotExists', v_lang))
-        WHERE C.r_stock IS NOT NULL AND C.t_passway IS NOT NULL AND C.r_passway IS NULL;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'StorerCode', v_lang) || wms_msg('Empty', v_lang))
-        WHERE C.t_code IS NULL OR (C.r_extent IS NOT NULL AND coalesce(C.r_ranklay, '') = '');
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'StorerCode', v_lang) || '[' || C.t_code || ']' || wms_msg('TooLong', v_lang))
-        WHERE length(C.t_code) > 50 OR length(C.r_ranklay) > CASE WHEN C.r_extent = 0 THEN 6 ELSE 20 END;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'StorerName', v_lang) || wms_msg('TooLong', v_lang))
-        WHERE length(C.t_name) > 100;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'Remark', v_lang) || wms_msg('TooLong', v_lang))
-        WHERE length(C.t_remark) > 200;
-    IF NOT v_simple THEN
-        UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'ModelID', v_lang) || wms_msg('Empty', v_lang))
-            WHERE C.r_extent = 0 AND C.t_model IS NULL;
-        UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'StorerTypeID', v_lang) || wms_msg('Empty', v_lang))
-            WHERE C.r_extent IN (0, 1) AND C.t_stype IS NULL;
-    END IF;
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', x.f, v_lang) || '[' || x.v || ']' || wms_msg('NotExists', v_lang))
-    FROM (SELECT C3.RowNo, y.f, y.v
-          FROM tmp_import_chk C3,
-          LATERAL (VALUES ('ShelfTypeID', C3.t_shelf, C3.r_shelf::text), ('StorerTypeID', C3.t_stype, C3.r_stype),
-                          ('PickingType', C3.t_picking, C3.r_picking::text), ('ABCType', C3.t_abc, C3.r_abc::text),
-                          ('CardID', C3.t_card, C3.r_card), ('KindID', C3.t_kind, C3.r_kind), ('ItemID', C3.t_item, C3.r_item),
-                          ('SeasonID', C3.t_season, C3.r_season), ('SeriesID', C3.t_series, C3.r_series),
-                          ('ModelID', C3.t_model, C3.r_model), ('ClothesVersionID', C3.t_cv, C3.r_cv),
-                          ('MatTypeID', C3.t_mat, C3.r_mat), ('StoreLimit', C3.t_storelimit, C3.r_storelimit::text),
-                          ('StackLimit', C3.t_stacklimit, C3.r_stacklimit::text), ('StorerDirec', C3.t_direc, C3.r_direc::text)
-                  ) AS y(f, v, r)
-          WHERE y.v IS NOT NULL AND y.r IS NULL) x
-    WHERE x.RowNo = C.RowNo;
-    -- 同一仓库的储位代码：导入资料中重复、或已存在
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'StorerCode', v_lang) || '[' || C.t_code || ']' || wms_msg('Repeat', v_lang))
-        WHERE C.r_stock IS NOT NULL AND C.t_code IS NOT NULL
-          AND EXISTS (SELECT 1 FROM tmp_import_chk C4
-                      WHERE C4.r_stock = C.r_stock AND C4.t_code = C.t_code AND C4.RowNo < C.RowNo);
-    UPDATE tmp_import_chk C SET Des = concat_ws(v_sep, C.Des, wms_field_title('Storer', 'StorerCode', v_lang) || '[' || C.t_code || ']' || wms_msg('Exists', v_lang))
-        WHERE C.r_stock IS NOT NULL AND C.t_code IS NOT NULL
-          AND EXISTS (SELECT 1 FROM Wms_Bas_Storer S
-                      WHERE S.CompanyID = v_company AND S.StockID = C.r_stock AND S.StorerCode = C.t_code);
-
-    -- 正确的行：取新的 StorerID 并存入储位表
+    -- 正确的行：取新的 StorerID 并存入储位表（其余字段取表的默认值）
     v_no := wms_next_storer_no(v_company);
     UPDATE tmp_import_chk C SET r_storerid = v_company || lpad((v_no + x.n - 1)::text, 8, '0')
-    FROM (SELECT C5.RowNo, row_number() OVER (ORDER BY C5.RowNo) AS n FROM tmp_import_chk C5 WHERE C5.Des IS NULL) x
-    WHERE x.RowNo = C.RowNo;
+    FROM (SELECT C4.importrowno, row_number() OVER (ORDER BY C4.importrowno) AS n FROM tmp_import_chk C4 WHERE C4.Des IS NULL) x
+    WHERE x.importrowno = C.importrowno;
 
     INSERT INTO Wms_Bas_Storer (CompanyID, StorerID, StorerCode, StorerName, StockID, ExtentCode, SubareaID, PassagewayID,
         ShelfTypeID, PickingType, StorerTypeID, Length, Width, High, Cubage, ABCType, CardID, KindID, ItemID, SeasonID,
-        YearNo, StoreLimit, StackLimit, CanMiscible, IsFrozen, IsUsed, StorerKind, Remark, AllowUsed, ModifyDTM,
-        WayAreaCode, RankLayCode, StorerDirec, SeriesID, ModelID, ClothesVersionID, MatTypeID, IsStorer)
-    SELECT v_company, C.r_storerid, C.t_code, coalesce(C.t_name, C.t_code), C.r_stock, C.r_extent, C.r_subarea, C.r_passway,
-        C.r_shelf, C.r_picking, C.r_stype, C.r_length, C.r_width, C.r_high, C.r_cubage, C.r_abc, C.r_card, C.r_kind,
-        C.r_item, C.r_season, 0, C.r_storelimit, C.r_stacklimit, C.r_canmiscible, C.r_isfrozen, C.r_isused,
-        C.r_storerkind, C.t_remark, C.r_allowused, now(), C.r_way, C.r_ranklay, C.r_direc, C.r_series, C.r_model,
-        C.r_cv, C.r_mat, 1
+        StoreLimit, CanMiscible, StorerKind, Remark, WayAreaCode, RankLayCode, SeriesID, ModelID, ClothesVersionID, MatTypeID)
+    SELECT v_company, C.r_storerid, C.storercode, coalesce(C.storername, C.storercode), C.r_stock, C.r_extent, C.r_subarea, C.r_passway,
+        C.r_shelf, C.r_picking, C.r_stype, C.r_length, C.r_width, C.r_high, C.r_cubage, C.r_abc, C.r_card, C.r_kind, C.r_item, C.r_season,
+        C.r_storelimit, C.r_canmiscible, C.r_storerkind, C.remark, C.r_way, C.r_ranklay, C.r_series, C.r_model, C.r_cv, C.r_mat
     FROM tmp_import_chk C
     WHERE C.Des IS NULL
-    ORDER BY C.RowNo;
+    ORDER BY C.importrowno;
 
     RETURN QUERY
-    SELECT CASE WHEN C.Des IS NULL THEN 0 ELSE 1 END, C.Des::varchar, v_company::varchar, C.r_storerid::varchar,
-           C.t_code::varchar, coalesce(C.t_name, C.t_code)::varchar,
-           C.r_stock::varchar, coalesce(C.d_stock, K.StockName)::varchar,
-           C.r_extent, coalesce(C.d_extent, wms_state_name('ExtentCode', C.r_extent, v_lang))::varchar,
-           C.r_subarea::varchar, coalesce(C.d_subarea, A.SubAreaCode)::varchar,
-           C.r_passway::varchar, coalesce(C.d_passway, P.PasswayCode)::varchar,
-           C.r_shelf::varchar, coalesce(C.d_shelf, SH.ShelfTypeName)::varchar,
-           C.r_picking, coalesce(C.d_picking, wms_state_name('PickingType', C.r_picking, v_lang))::varchar,
-           C.r_stype::varchar, coalesce(C.d_stype, T.StorerTypeName)::varchar,
-           C.r_length, C.r_width, C.r_high, C.r_cubage,
-           C.r_abc, coalesce(C.d_abc, wms_state_name('ABC', C.r_abc, v_lang))::varchar,
-           C.r_card::varchar, coalesce(C.d_cardcode, CD.CardCode)::varchar, coalesce(C.d_cardname, CD.CardName)::varchar,
-           C.r_kind::varchar, coalesce(C.d_kind, KD.KindName)::varchar,
-           C.r_item::varchar, coalesce(C.d_item, I.ItemName)::varchar,
-           C.r_season::varchar, coalesce(C.d_seasoncode, SN.SeasonCode)::varchar, coalesce(C.d_seasonname, SN.SeasonName)::varchar,
-           0,
-           C.r_storelimit, coalesce(C.d_storelimit, wms_state_name('StoreLimit', C.r_storelimit, v_lang))::varchar,
-           C.r_stacklimit,
-           C.r_canmiscible, C.r_isfrozen, C.r_isused,
-           C.r_storerkind, wms_state_name('StorerKind', C.r_storerkind, v_lang)::varchar,
-           C.t_remark::varchar, C.r_allowused, C.r_direc,
-           C.r_series::varchar, coalesce(C.d_series, SR.SeriesName)::varchar,
-           C.r_model::varchar, coalesce(C.d_model, M.ModelName)::varchar,
-           C.r_cv::varchar, coalesce(C.d_cv, CV.ClothesVersionName)::varchar,
-           C.r_mat::varchar, coalesce(C.d_mat, MT.MatTypeName)::varchar,
-           C.r_way::varchar, C.r_ranklay::varchar
+    SELECT CASE WHEN C.Des IS NULL THEN 0 ELSE 1 END, C.Des, v_company::varchar, C.r_storerid,
+           C.storercode, coalesce(C.storername, C.storercode), C.r_stock, C.stockname, C.r_extent, C.extentname,
+           C.r_subarea, C.subareaname, C.r_passway, C.passwayname, C.r_shelf, C.shelftypename,
+           C.r_picking, coalesce(C.pickingtypename, wms_state_name('PickingType', C.r_picking, v_lang))::varchar,
+           C.r_stype, C.storertypename, C.r_length, C.r_width, C.r_high, C.r_cubage,
+           C.r_abc, C.abctypename, C.r_card, coalesce(C.cardcode, CD.CardCode), coalesce(C.cardname, CD.CardName),
+           C.r_kind, C.kindname, C.r_item, C.itemname,
+           C.r_season, coalesce(C.seasoncode, SN.SeasonCode), coalesce(C.seasonname, SN.SeasonName), 0,
+           C.r_storelimit, wms_state_name('StoreLimit', C.r_storelimit, v_lang)::varchar, NULL::integer,
+           C.r_canmiscible, false, false, C.r_storerkind, wms_state_name('StorerKind', C.r_storerkind, v_lang)::varchar,
+           C.remark, true, 4,
+           C.r_series, C.seriesname, C.r_model, C.modelname, C.r_cv, C.clothesversionname, C.r_mat, C.mattypename,
+           C.r_way, C.r_ranklay
     FROM tmp_import_chk C
-    LEFT JOIN Wms_Bas_Stock      K  ON K.StockID = C.r_stock
-    LEFT JOIN Wms_Bas_SubArea    A  ON A.SubAreaID = C.r_subarea
-    LEFT JOIN Wms_Bas_Passway    P  ON P.PasswayID = C.r_passway
-    LEFT JOIN SD_Bas_ShelfType   SH ON SH.ShelfTypeID = C.r_shelf
-    LEFT JOIN Wms_Bas_StorerType T  ON T.StorerTypeID = C.r_stype
-    LEFT JOIN Bas_Card           CD ON CD.CardID = C.r_card
-    LEFT JOIN Bas_Kind           KD ON KD.KindID = C.r_kind
-    LEFT JOIN Bas_Item           I  ON I.ItemID = C.r_item
-    LEFT JOIN Bas_Season         SN ON SN.SeasonID = C.r_season
-    LEFT JOIN Bas_Series         SR ON SR.SeriesID = C.r_series
-    LEFT JOIN Bas_Model          M  ON M.ModelID = C.r_model
-    LEFT JOIN Bas_ClothesVersion CV ON CV.ClothesVersionID = C.r_cv
-    LEFT JOIN Bas_MatType        MT ON MT.MatTypeID = C.r_mat
-    ORDER BY C.RowNo;
+    LEFT JOIN Bas_Card   CD ON CD.CardID = C.r_card
+    LEFT JOIN Bas_Season SN ON SN.SeasonID = C.r_season
+    ORDER BY C.importrowno;
 
     DROP TABLE pg_temp.tmp_import_chk;
     DROP TABLE pg_temp.tmp_import;

@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using FacPUB;
 using FrmBasWMS;
 using HK.Controls;
@@ -64,22 +62,7 @@ namespace WmsTests
         /// </summary>
         private static DataTable Choose(PopupLookUpEdit plu, params string[] codes)
         {
-            DataTable shown = null;
-            using (new Dialogs(f =>
-            {
-                GridView gv = Ui.Get<GridView>(f, "gvList");
-                shown = Ui.Get<DataView>(f, "dvList").ToTable();
-                int[] rows = Enumerable.Range(0, gv.RowCount).Where(i => codes.Contains(gv.GetDataRow(i)[plu.CodeField].ToString())).ToArray();
-                gv.FocusedRowHandle = rows[0];
-                Ui.Get<Control>(f, "grdList").Controls.OfType<DataGridView>().First().ClearSelection();
-                foreach (int i in rows) gv.SelectRow(i);
-                Ui.Get<SimpleButton>(f, "BtnOK").PerformClick();
-                return null;
-            }))
-            {
-                Ui.Call(plu, "btnPopup_Click", null, null);
-            }
-            return shown;
+            return LookUps.Choose(plu, plu.CodeField, codes);
         }
 
         private static DataTable Query(Form f)
@@ -251,35 +234,15 @@ namespace WmsTests
                 {
                     string file = Path.Combine(dir, "batch." + ext);
                     File.Delete(file);
-                    using (Dialogs d = new Dialogs(w => SaveAs(w, file, ext == "xls" ? 0 : 1)))
+                    using (Dialogs d = new Dialogs(w => FileDialogs.Answer(w, file, ext == "xls" ? 0 : 1) ? (DialogResult?)null : DialogResult.OK))
                     {
                         Get<BarItem>(f, "BtnExcel").PerformClick();
                         Assert.True(d.Saw(FacPUB.Resource.GetInfo("BillInfo35") + file));
                     }
-                    using (FileStream fs = File.OpenRead(file))
-                    {
-                        NPOI.SS.UserModel.IWorkbook book = ext == "xls" ? (NPOI.SS.UserModel.IWorkbook)new NPOI.HSSF.UserModel.HSSFWorkbook(fs) : new NPOI.XSSF.UserModel.XSSFWorkbook(fs);
-                        Assert.Equal("T7-03", book.GetSheetAt(0).GetRow(3).GetCell(1).StringCellValue);
-                    }
+                    Assert.Equal("T7-03", Excel.Read(file)[3][1]);
                     File.Delete(file);
                 }
             }
-        }
-
-        /// <summary>
-        /// 保存文件对话框：选定格式、填入文件名并按保存；其他对话框按确定关闭
-        /// </summary>
-        private static DialogResult? SaveAs(Form w, string file, int filterIndex)
-        {
-            FieldInfo owner = w.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (owner == null || !(owner.GetValue(w) is FileDialog))
-                return DialogResult.OK;
-            FileDialog dlg = (FileDialog)owner.GetValue(w);
-            BindingFlags bf = BindingFlags.Instance | BindingFlags.NonPublic;
-            ((ComboBox)typeof(FileDialog).GetField("fileTypeComboBox", bf).GetValue(dlg)).SelectedIndex = filterIndex;
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(dlg)).Text = file;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(dlg)).PerformClick();
-            return null;
         }
 
         [Fact]

@@ -1,10 +1,11 @@
 using System;
-using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
-using System.IO;
-using System.Reflection;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using FacPUB;
 using FrmBasWMS;
@@ -16,7 +17,7 @@ namespace WmsTests
     /// <summary>
     /// 选择仓库、配置职员两个对话框（经程序入口）与弹出式选择框
     /// </summary>
-    public class DialogTests
+    public class DialogTests : IDisposable
     {
         private const string Co = "T4DLG001";
         private Exception error;
@@ -31,6 +32,12 @@ namespace WmsTests
                 "Insert Into Bas_Personnel (CompanyID,PersonnelID,PersonnelCode,PersonnelName,StockID) Values ('" + Co + "','" + Co + "P1','P1','张一','" + Co + "01'),"
                 + "('" + Co + "','" + Co + "P1 ','P1B','张一','" + Co + "01'),('" + Co + "','" + Co + "P2','P2','李二','" + Co + "01'),"
                 + "('" + Co + "','" + Co + "P3','P3','王三','" + Co + "02'),('" + Co + "','" + Co + "P4','P4','赵四','" + Co + "03')");
+        }
+
+        public void Dispose()
+        {
+            SysParam.Company = ConfigurationManager.AppSettings["Company"];
+            SysParam.WmsStockID = ConfigurationManager.AppSettings["WmsStockID"];
         }
 
         #region 辅助
@@ -51,18 +58,9 @@ namespace WmsTests
         /// </summary>
         private string Start(string name, Func<Form, DialogResult?> handler)
         {
-            TextWriter old = Console.Out;
-            StringWriter sw = new StringWriter();
-            Console.SetOut(sw);
-            try
-            {
-                using (new Dialogs(Guard(handler)))
-                    typeof(FrmWms_Bas_SelectStock).Assembly.GetType("FrmBasWMS.Program")
-                        .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new[] { name } });
-            }
-            finally { Console.SetOut(old); }
+            string output = Entry.Run(new Dialogs(Guard(handler)), name);
             if (error != null) throw error;
-            return sw.ToString();
+            return output;
         }
 
         /// <summary>
@@ -70,12 +68,7 @@ namespace WmsTests
         /// </summary>
         private void Open(PopupLookUpEdit plu, Func<Form, DialogResult?> handler)
         {
-            Form owner = plu.FindForm();
-            using (new Dialogs(Guard(g => g == owner ? null : handler(g))))
-            {
-                foreach (Control c in plu.Controls)
-                    if (c is SimpleButton) ((SimpleButton)c).PerformClick();
-            }
+            LookUps.Open(plu, Guard(handler));
             if (error != null) throw error;
         }
 
@@ -106,24 +99,6 @@ namespace WmsTests
             return plu;
         }
 
-        /// <summary>
-        /// 在选择窗口中选 field 值为 values 的各行，按确定
-        /// </summary>
-        private static DialogResult? Choose(Form g, string field, params string[] values)
-        {
-            GridView gv = Ui.Get<GridView>(g, "gvList");
-            List<string> list = new List<string>(values);
-            bool first = true;
-            for (int i = 0; i < gv.RowCount; i++)
-            {
-                if (!list.Contains(gv.GetRowCellValue(i, field).ToString())) continue;
-                if (first) gv.FocusedRowHandle = i; else gv.SelectRow(i);
-                first = false;
-            }
-            Ui.Get<SimpleButton>(g, "BtnOK").PerformClick();
-            return null;
-        }
-
         private static int Row(GridView gv, string field, string value)
         {
             for (int i = 0; i < gv.RowCount; i++)
@@ -134,6 +109,27 @@ namespace WmsTests
         private static void Click(Form f, string button)
         {
             Ui.Get<SimpleButton>(f, button).PerformClick();
+        }
+
+        /// <summary>
+        /// 聚焦 field 值为 value 的行，再按按钮 how（grd 开头时为在该表格上双击）
+        /// </summary>
+        private static void Move(Form f, GridView gv, string field, string value, string how)
+        {
+            gv.FocusedRowHandle = Row(gv, field, value);
+            if (how.StartsWith("grd")) DoubleClick(f, how); else Click(f, how);
+        }
+
+        /// <summary>
+        /// 鼠标移到表格第一行后双击
+        /// </summary>
+        private static void DoubleClick(Form f, string grid)
+        {
+            GridControl g = Ui.Get<GridControl>(f, grid);
+            DataGridView dgv = g.Controls.OfType<DataGridView>().First();
+            Rectangle r = dgv.GetRowDisplayRectangle(0, false);
+            Cursor.Position = dgv.PointToScreen(new Point(r.X + 40, r.Y + r.Height / 2));
+            Ui.Call(g, "OnDoubleClick", EventArgs.Empty);
         }
         #endregion
 
@@ -165,31 +161,23 @@ namespace WmsTests
                 Click(f, "btnAllRtoL");
                 Assert.Equal(3, left.RowCount);
                 Assert.Equal(0, right.RowCount);
-                foreach (string code in new[] { "S1", "S3", "S2" })
-                {
-                    left.FocusedRowHandle = Row(left, "StockCode", code);
-                    Click(f, "btnLtoR");
-                }
-                right.FocusedRowHandle = Row(right, "StockCode", "S3");
-                Click(f, "btnRtoL");
-                Assert.Equal(1, left.RowCount);
-                Assert.Equal(2, right.RowCount);
+                Move(f, left, "StockCode", "S1", "btnLtoR");
+                Move(f, left, "StockCode", "S2", "grdUnSelect");
+                Move(f, left, "StockCode", "S3", "btnLtoR");
+                Move(f, right, "StockCode", "S1", "btnRtoL");
+                Move(f, right, "StockCode", "S3", "grdSelect");
+                Assert.Equal(2, left.RowCount);
                 Click(f, "BtnOK");
                 return null;
             });
             Assert.StartsWith("OK", output);
-            Assert.Contains(Co + "01\tS1\t一号仓", output);
             Assert.Contains(Co + "02\tS2\t二号仓", output);
+            Assert.DoesNotContain("S1", output);
             Assert.DoesNotContain("S3", output);
-        }
 
-        [Fact]
-        public void SelectStock_CancelPrintsNoStock()
-        {
-            string output = Start("SelectStock", f =>
+            output = Start("SelectStock", f =>
             {
-                Ui.Get<GridView>(f, "gvUnSelect").FocusedRowHandle = 0;
-                Click(f, "btnLtoR");
+                Click(f, "btnAllLtoR");
                 Click(f, "BtnCancel");
                 return null;
             });
@@ -205,88 +193,49 @@ namespace WmsTests
                 GridView left = Ui.Get<GridView>(f, "gvUnSelect"), right = Ui.Get<GridView>(f, "gvSelect");
                 Assert.Equal(3, left.RowCount);
                 PopupLookUpEdit plu = Ui.Get<PopupLookUpEdit>(f, "pluStockID");
-                int offered = 0;
-                Open(plu, g =>
-                {
-                    offered = Ui.Get<GridView>(g, "gvList").RowCount;
-                    return Choose(g, "StockCode", "S1", "S2");
-                });
-                Assert.Equal(3, offered);
+                Assert.Equal(3, LookUps.Choose(plu, "StockCode", "S1", "S2").Rows.Count);
                 Assert.Equal("S1;S2", plu.CodeValue);
                 Click(f, "BtnQuery");
                 Assert.Equal(4, left.RowCount);
 
-                left.FocusedRowHandle = Row(left, "PersonnelCode", "P1");
-                Click(f, "btnLtoRSingle");
+                Move(f, left, "PersonnelCode", "P1", "btnLtoRSingle");
                 Assert.Equal(1, right.RowCount);
-                left.FocusedRowHandle = Row(left, "PersonnelCode", "P1B");
                 Dialogs box = new Dialogs(g => g == f ? (DialogResult?)null : DialogResult.OK);
                 using (box)
-                    Click(f, "btnLtoRSingle");
+                    Move(f, left, "PersonnelCode", "P1B", "btnLtoRSingle");
                 Assert.True(box.Saw("职员已存在"));
                 Assert.Equal(1, right.RowCount);
                 Assert.Equal(3, left.RowCount);
+                //再查询：不列出已选的职员
+                Click(f, "BtnQuery");
+                Assert.Equal(2, left.RowCount);
 
                 Click(f, "btnLtoRAll");
-                Assert.Equal(4, right.RowCount);
+                Assert.Equal(3, right.RowCount);
                 Click(f, "btnRtoLAll");
                 Assert.Equal(0, right.RowCount);
-                foreach (string code in new[] { "P2", "P3" })
-                {
-                    left.FocusedRowHandle = Row(left, "PersonnelCode", code);
-                    Click(f, "btnLtoRSingle");
-                }
-                right.FocusedRowHandle = Row(right, "PersonnelCode", "P2");
-                Click(f, "btnRtoLSingle");
+                Move(f, left, "PersonnelCode", "P1", "btnLtoRSingle");
+                Move(f, left, "PersonnelCode", "P2", "grdUnSelect");
+                Move(f, left, "PersonnelCode", "P3", "btnLtoRSingle");
+                Move(f, right, "PersonnelCode", "P1", "btnRtoLSingle");
+                Move(f, right, "PersonnelCode", "P2", "grdSelect");
+                Assert.Equal(1, right.RowCount);
                 Click(f, "BtnSure");
                 return null;
             });
             Assert.StartsWith("OK", output);
             Assert.Contains(Co + "02\t" + Co + "P3\tP3\t王三", output);
+            Assert.DoesNotContain("P1", output);
             Assert.DoesNotContain("P2", output);
         }
-    
 
         [Fact]
-        public void LookUp_FilterChooseSeveralWritesBackAndRaisesClose()
+        public void LookUp_ChooseOneAndSeveralCancelAndReadOnly()
         {
             DataTable bound = new DataTable();
             bound.Columns.Add("BID");
             bound.Columns.Add("BName");
             bound.Rows.Add("", "");
-            using (Form f = new Form())
-            {
-                PopupLookUpEdit plu = NewLookUp(f);
-                plu.MoreSelect = true;
-                plu.DataFilter = "AllowUsed = 1";
-                plu.FilterCondition = "Code <> 'A4'";
-                plu.BindIDField = "BID";
-                plu.BindNameField = "BName";
-                plu.SourceBindView = bound.DefaultView;
-                LookUpEventArgs closed = null;
-                plu.LookUpClose += delegate(object s, LookUpEventArgs e) { closed = e; };
-                int shown = 0;
-                Open(plu, g =>
-                {
-                    shown = Ui.Get<GridView>(g, "gvList").RowCount;
-                    return Choose(g, "Code", "A1", "B2");
-                });
-                Assert.Equal(2, shown);
-                Assert.Equal("1;2", plu.IDValue);
-                Assert.Equal("A1;B2", plu.CodeValue);
-                Assert.Equal("甲;乙", plu.NameValue);
-                Assert.Equal("甲;乙", plu.NameTextEdit.Text);
-                Assert.Equal("'1','2'", plu.WhereValue);
-                Assert.Equal(2, closed.ReturnView.Count);
-                Assert.Equal("甲", closed.GetFieldValue("Name"));
-                Assert.Equal("1;2", bound.Rows[0]["BID"]);
-                Assert.Equal("甲;乙", bound.Rows[0]["BName"]);
-            }
-        }
-
-        [Fact]
-        public void LookUp_SearchOneCancelAndReadOnly()
-        {
             using (Form f = new Form())
             {
                 PopupLookUpEdit plu = NewLookUp(f);
@@ -296,26 +245,39 @@ namespace WmsTests
                 Open(plu, g =>
                 {
                     Ui.Get<TextEdit>(g, "txtSearch").Text = "乙";
-                    shown = Ui.Get<GridView>(g, "gvList").RowCount;
-                    return Choose(g, "Code", "B2");
+                    shown = LookUps.Choose(g, "Code", "B2").Rows.Count;
+                    return null;
                 });
                 Assert.Equal(1, shown);
                 Assert.Equal("2", plu.IDValue);
                 Assert.Equal("B2", closed.GetFieldValue("Code"));
-
                 closed = null;
                 Open(plu, g => DialogResult.Cancel);
                 Assert.Null(closed);
                 Assert.Equal("乙", plu.NameValue);
 
+                //多选：资料筛选与条件、写回绑定的行
+                plu.MoreSelect = true;
+                plu.DataFilter = "AllowUsed = 1";
+                plu.FilterCondition = "Code <> 'A4'";
+                plu.BindIDField = "BID";
+                plu.BindNameField = "BName";
+                plu.SourceBindView = bound.DefaultView;
+                Assert.Equal(2, LookUps.Choose(plu, "Code", "A1", "B2").Rows.Count);
+                Assert.Equal("1;2", plu.IDValue);
+                Assert.Equal("A1;B2", plu.CodeValue);
+                Assert.Equal("甲;乙", plu.NameTextEdit.Text);
+                Assert.Equal("'1','2'", plu.WhereValue);
+                Assert.Equal(2, closed.ReturnView.Count);
+                Assert.Equal("甲", closed.GetFieldValue("Name"));
+                Assert.Equal("1;2", bound.Rows[0]["BID"]);
+                Assert.Equal("甲;乙", bound.Rows[0]["BName"]);
+
                 plu.ReadOnly = true;
                 Open(plu, g => { dialogs++; return DialogResult.Cancel; });
                 Assert.Equal(0, dialogs);
-
                 plu.IDValue = "a'b;c";
                 Assert.Equal("'a''b','c'", plu.WhereValue);
-                plu.IDValue = "";
-                Assert.Equal("", plu.WhereValue);
             }
         }
     }

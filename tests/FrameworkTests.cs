@@ -1,9 +1,6 @@
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
 using CommonCls;
-using FacBasic;
 using FacPUB;
 using FrmBasWMS;
 using Xunit;
@@ -11,7 +8,7 @@ using Xunit;
 namespace WmsTests
 {
     /// <summary>
-    /// 客户端框架：FrmBasWMSEspecial、资源、流水号、SQL 生成
+    /// 客户端框架：FrmBasWMSEspecial、流水号、SQL 生成
     /// </summary>
     public class FrameworkTests : System.IDisposable
     {
@@ -24,7 +21,6 @@ namespace WmsTests
                 "Delete From Wms_Bas_StorerTypeSub Where CompanyID = '" + Co + "'",
                 "Delete From Wms_Bas_Stock Where CompanyID = '" + Co + "'",
                 "Delete From Bas_InterCompany Where CompanyID = '" + Co + "'",
-                "Delete From Wms_Bas_Storer Where CompanyID = '" + Co + "'",
                 "Delete From Sys_SerialNumber Where CompanyID = '" + Co + "' Or ObjFlag = 'T4Obj'");
         }
 
@@ -66,13 +62,6 @@ namespace WmsTests
         }
 
         [Fact]
-        public void GetResKnownAndUnknown()
-        {
-            Assert.Equal("列表", FrmBasWMS_GetRes.GetInfo("xtpListText"));
-            Assert.Equal("", FrmBasWMS_GetRes.GetInfo("NoSuchInfo"));
-        }
-
-        [Fact]
         public void SerialNumbersFollowIsISN()
         {
             //IsISN 2/4：公司 + 补零流水号，按取号个数累加
@@ -81,54 +70,20 @@ namespace WmsTests
             Assert.Equal(Co + "00000004", Wordbook.GetMaxCodeByCompany(Co, "T4Obj", 1, 8));
             //IsISN 3：无前缀
             Assert.Equal("00001", Wordbook.GetMaxCode("", "T4Obj", 1, 5));
-            //IsISN 5：表中本公司最大主键 + 1
-            Assert.Equal(Co + "00000001", Wordbook.GetMaxCodeByCompany(Co, "Wms_Bas_Storer", "StorerID", 8));
-            Db.Exec("Insert Into Wms_Bas_Storer (CompanyID,StorerID,StorerCode) Values ('" + Co + "','" + Co + "00000041','A1')");
-            Assert.Equal(Co + "00000042", Wordbook.GetMaxCodeByCompany(Co, "Wms_Bas_Storer", "StorerID", 8));
         }
 
         [Fact]
-        public void FuncLibSqlInsertsAndDeletesByPrimaryKey()
+        public void FuncLibInsertsQuoteValuesAndWriteNull()
         {
             DataTable dt = new DataTable();
-            dt.Columns.Add("CompanyID").ExtendedProperties.Add("PrimaryKey", true);
-            dt.Columns.Add("SysParaCode").ExtendedProperties.Add("PrimaryKey", true);
+            dt.Columns.Add("CompanyID");
+            dt.Columns.Add("SysParaCode");
             dt.Columns.Add("SysParaValue");
             dt.Rows.Add(Co, "P1", "O'K");
             dt.Rows.Add(Co, "P2", null);
-            List<string> inserts = FuncLib.GetAllRowSaveSql("Sys_ParameterDetail", dt);
-            Assert.Equal("Insert Into Sys_ParameterDetail (CompanyID,SysParaCode,SysParaValue) Values ('" + Co + "','P2',NULL)", inserts[1]);
-            Wordbook.ExecutSql(inserts);
+            Wordbook.ExecutSql(FuncLib.GetAllRowSaveSql("Sys_ParameterDetail", dt));
             Assert.Equal("O'K", Common.GetParameter("P1"));
-            dt.Rows.RemoveAt(1);
-            Wordbook.ExecutSql(FuncLib.GetAllRowDeleteSql("Sys_ParameterDetail", dt));
-            Assert.Equal("1", Db.Scalar("Select Count(*) From Sys_ParameterDetail Where CompanyID = '" + Co + "'").ToString());
-        }
-
-        [Fact]
-        public void FacStorerAddEditFilterDelete()
-        {
-            Fac_Basic_2Table single = new Fac_Basic_2Table("Storer");
-            List<string> states = new List<string>();
-            single.BaseStateChanged += (m, st) => states.Add(st);
-            single.ManagerPoint = new BindingContext()[single.MastEditView];
-            single.NewRecord();
-            foreach (string[] f in new[] { new[] { "CompanyID", Co }, new[] { "StorerCode", "A1" }, new[] { "CanMiscible", "False" }, new[] { "IsFrozen", "False" },
-                new[] { "IsUsed", "False" }, new[] { "AllowUsed", "True" }, new[] { "StorerLevel", "0" }, new[] { "IsStorer", "1" } })
-                single.CurrentRow[f[0]] = f[1];
-            Assert.Equal("0", single.SaveRecord());
-            //IsISN 5：公司 + 8 位流水号
-            Assert.Equal(Co + "00000001", single.CurrentRow["StorerID"]);
-            single.CurrentRow["StorerName"] = "N";
-            Assert.Equal("0", single.SaveRecord());
-            Assert.Equal(new[] { "1", "0", "2", "0" }, states);
-            single.WhereList = new List<string> { " CompanyID = '" + Co + "'", " And IsFrozen = 0" };
-            single.SelectRecord();
-            single.FilterRecord();
-            Assert.Equal("N", Assert.Single(single.MastEditView.Cast<DataRowView>())["StorerName"]);
-            Assert.Equal("1", single.CheckData(single.CurrentRow, "0"));
-            single.DeleteRecord();
-            Assert.Equal("0", Db.Scalar("Select Count(*) From Wms_Bas_Storer Where CompanyID = '" + Co + "'").ToString());
+            Assert.Equal(System.DBNull.Value, Db.Scalar("Select SysParaValue From Sys_ParameterDetail Where CompanyID = '" + Co + "' And SysParaCode = 'P2'"));
         }
     }
 }

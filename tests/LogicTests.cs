@@ -9,7 +9,7 @@ using Xunit;
 namespace WmsTests
 {
     /// <summary>
-    /// 逻辑层 002_csharp：模块工厂、储位与推车的扩展操作、通用基础资料操作、语言资源
+    /// 逻辑层 002_csharp：模块工厂、储位与推车的扩展操作、通用基础资料操作；语言资源（逻辑层与画面）
     /// </summary>
     public class LogicTests
     {
@@ -54,6 +54,7 @@ namespace WmsTests
             Assert.Equal(new[] { "ST1", "ST2" }, Column(Especial("Storer", "GetStorerTypeID", Co + "' And ModelID ='MD1'").Tables[0]));
             DataRow para = Especial("Storer", "GetStorerPara", Co + "' And  StorerTypeID= 'T2000001ST000001'").Tables[0].Rows[0];
             Assert.Equal(new[] { 1.5m, 2m, 3m, 9m }, new[] { para["Length"], para["Width"], para["High"], para["Cubage"] }.Select(Convert.ToDecimal));
+            Assert.Empty(Especial("Storer", "NoSuchOption", Co).Tables);
         }
 
         [Fact]
@@ -71,21 +72,15 @@ namespace WmsTests
         }
 
         [Fact]
-        public void Storer_UnknownOption_ReturnsEmptyDataSet()
-        {
-            Assert.Empty(Especial("Storer", "NoSuchOption", Co).Tables);
-            Assert.Empty(Especial("Wms_Bas_Cart", "NoSuchOption", Co).Tables);
-        }
-
-        [Fact]
         public void Cart_GetCartTypeList_ByOptionAndMethod()
         {
-            Db.Exec("Insert Into Wms_Bas_Cart(CompanyID,CartID,CartCode,CartType) Values('" + Co + "','T2000001C0000001','1','A'),('" + Co + "','T2000001C0000002','2','A'),('" + Co + "','T2000001C0000003','3','B'),"
-                + "('" + Co + "','T2000001C0000004','4',''),('" + Co + "','T2000001C0000005','5',Null),('" + Other + "','T2000002C0000001','1','Z')");
+            Db.Exec("Insert Into Wms_Bas_Cart(CompanyID,CartID,CartType) Values('" + Co + "','T2000001C0000001','A'),('" + Co + "','T2000001C0000002','A'),('" + Co + "','T2000001C0000003','B'),"
+                + "('" + Co + "','T2000001C0000004',''),('" + Co + "','T2000001C0000005',Null),('" + Other + "','T2000002C0000001','Z')");
 
             Assert.Equal(new[] { "A", "B" }, Column(Especial("Wms_Bas_Cart", "GetCartTypeList", Co).Tables[0]));
             LgcBasic_Base cart = LgcBasWmsFactory.Factory("Wms_Bas_Cart");
             Assert.Equal(new[] { "A", "B" }, Column(((DataSet)Ui.Call(cart, "GetCartTypeList", Db.Conn, Co)).Tables[0]));
+            Assert.Empty(Especial("Wms_Bas_Cart", "NoSuchOption", Co).Tables);
         }
 
         [Fact]
@@ -139,7 +134,8 @@ namespace WmsTests
         public void GetRes_KnownIdGivesText_UnknownGivesEmpty()
         {
             Assert.Equal("", LgcGetRes.GetInfo("NoSuchID"));
-            Assert.Equal("提示", FrmBasWMS.FrmBasWMS_GetRes.GetInfo("Prompt"));
+            Assert.Equal("列表", FrmBasWMS.FrmBasWMS_GetRes.GetInfo("xtpListText"));
+            Assert.Equal("", FrmBasWMS.FrmBasWMS_GetRes.GetInfo("NoSuchID"));
         }
     }
 }

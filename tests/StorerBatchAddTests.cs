@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Windows.Forms;
 using CommonCls;
 using DevExpress.XtraEditors;
@@ -10,33 +9,35 @@ using Xunit;
 namespace WmsTests
 {
     /// <summary>
-    /// 批量新增储位 StorerBatchAdd，经程序入口打开（仓库、类型与储位以 00000001T8 / T8 开头；公司 00000001 的储位编码规则 1-3 级）
+    /// 批量新增储位 StorerBatchAdd，经程序入口打开（公司 T8000001：一个仓库、储位类型、货架类型与 1-3 级的储位编码规则）
     /// </summary>
-    public class StorerBatchAddTests
+    public class StorerBatchAddTests : IDisposable
     {
-        const string K = "00000001T8STK001", ST = "00000001T8ST0001", SH = "00000001T8SH0001";
+        const string Co = "T8000001", K = Co + "00000001", ST = Co + "ST000001", SH = Co + "SH000001";
         List<string> texts;
 
         public StorerBatchAddTests()
         {
-            FacPUB.SysParam.Company = "00000001";
-            Db.Exec("Delete From Wms_Bas_Storer Where StockID = '" + K + "'",
-                "Delete From Wms_Bas_Stock Where StockID = '" + K + "'",
-                "Delete From Wms_Bas_StorerType Where StorerTypeID = '" + ST + "'",
-                "Delete From SD_Bas_ShelfType Where ShelfTypeID = '" + SH + "'",
-                "Delete From Wms_Bas_StorerCodeRule Where CompanyID = '00000001'",
-                "Insert Into Wms_Bas_Stock (CompanyID, StockID, StockCode, StockName, IsObject, IsStorer, AllowUsed) Values ('00000001', '" + K + "', 'T8K1', 'T8K1', 1, 1, true)",
-                "Insert Into Wms_Bas_StorerType (CompanyID, StorerTypeID, StorerTypeCode, StorerTypeName, Length, Width, High, Cubage) Values ('00000001', '" + ST + "', 'T8ST', 'T8ST', 10, 20, 30, 6000)",
-                "Insert Into SD_Bas_ShelfType (CompanyID, ShelfTypeID, ShelfTypeCode, ShelfTypeName, Length, Width, High, Cubage, AllowUsed) Values ('00000001', '" + SH + "', 'T8SH', 'T8SH', 1.5, 2.5, 3.5, 13.13, true)",
-                "Insert Into Wms_Bas_StorerCodeRule (CompanyID, Seq, RlueCode, RlueName, IsUsed) Values ('00000001', 1, 1, '区', true), ('00000001', 2, 2, '排', true), ('00000001', 3, 3, '层', true)");
+            FacPUB.SysParam.Company = Co;
+            foreach (string t in new[] { "Wms_Bas_Storer", "Wms_Bas_Stock", "Wms_Bas_StorerType", "SD_Bas_ShelfType", "Wms_Bas_StorerCodeRule" })
+                Db.Exec("Delete From " + t + " Where CompanyID = '" + Co + "'");
+            Db.Exec("Insert Into Wms_Bas_Stock (CompanyID, StockID, StockCode, StockName) Values ('" + Co + "', '" + K + "', 'T8K1', 'T8K1')",
+                "Insert Into Wms_Bas_StorerType (CompanyID, StorerTypeID, StorerTypeCode, StorerTypeName, Length, Width, High, Cubage) Values ('" + Co + "', '" + ST + "', 'T8ST', 'T8ST', 10, 20, 30, 6000)",
+                "Insert Into SD_Bas_ShelfType (CompanyID, ShelfTypeID, ShelfTypeCode, ShelfTypeName, Length, Width, High, Cubage) Values ('" + Co + "', '" + SH + "', 'T8SH', 'T8SH', 1.5, 2.5, 3.5, 13.13)",
+                "Insert Into Wms_Bas_StorerCodeRule (CompanyID, Seq, RlueCode, RlueName) Values ('" + Co + "', 1, 1, '区'), ('" + Co + "', 2, 2, '排'), ('" + Co + "', 3, 3, '层')");
             Storer("T8L1", "", 1, "T8L1");
             Storer("T8L2", Db.Scalar("Select StorerID From Wms_Bas_Storer Where StorerCode = 'T8L1' And StockID = '" + K + "'").ToString(), 2, "T8L2");
+        }
+
+        public void Dispose()
+        {
+            FacPUB.SysParam.Company = System.Configuration.ConfigurationManager.AppSettings["Company"];
         }
 
         static void Storer(string code, string parent, int level, string fullCode)
         {
             Db.Exec("Insert Into Wms_Bas_Storer (CompanyID, StorerID, StorerCode, StorerName, StockID, ExtentCode, StorerKind, ParentID, StorerLevel, FullCode, IsStorer)"
-                + " Values ('00000001', '00000001' || lpad(wms_next_storer_no('00000001')::text, 8, '0'), '" + code + "', '" + code + "', '" + K + "', 2, 2, nullif('"
+                + " Values ('" + Co + "', '" + Co + "' || lpad(wms_next_storer_no('" + Co + "')::text, 8, '0'), '" + code + "', '" + code + "', '" + K + "', 2, 2, nullif('"
                 + parent + "', ''), " + level + ", '" + fullCode + "', 0)");
         }
 
@@ -55,45 +56,26 @@ namespace WmsTests
         /// </summary>
         string Run(string parent, Action<StorerBatchAdd> act, DialogResult reply = DialogResult.OK)
         {
-            StringWriter output = new StringWriter();
-            TextWriter stdout = Console.Out;
             Exception error = null;
-            Console.SetOut(output);
-            try
+            Dialogs d = new Dialogs(w =>
             {
-                using (Dialogs d = new Dialogs(w =>
+                StorerBatchAdd dlg = w as StorerBatchAdd;
+                if (dlg == null) return reply;
+                dlg.BeginInvoke(new Action(() =>
                 {
-                    StorerBatchAdd dlg = w as StorerBatchAdd;
-                    if (dlg == null) return reply;
-                    dlg.BeginInvoke(new Action(() =>
-                    {
-                        try { act(dlg); }
-                        catch (Exception ex) { error = ex; }
-                        dlg.Close();
-                    }));
-                    return null;
-                }))
-                {
-                    typeof(StorerBatchAdd).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "StorerBatchAdd", parent } });
-                    texts = d.Texts;
-                }
-            }
-            finally
-            {
-                Console.SetOut(stdout);
-            }
+                    try { act(dlg); }
+                    catch (Exception ex) { error = ex; }
+                    dlg.Close();
+                }));
+                return null;
+            });
+            string output = Entry.Run(d, "StorerBatchAdd", parent);
+            texts = d.Texts;
             if (error != null) throw error;
-            return output.ToString();
+            return output;
         }
 
-        static void Choose(StorerBatchAdd d, string glu, string field, object value)
-        {
-            GridLookUpEdit g = Ui.Get<GridLookUpEdit>(d, glu);
-            g.ShowPopup();
-            for (int i = 0; i < g.Properties.View.RowCount; i++)
-                if (g.Properties.View.GetRowCellValue(i, field).ToString() == value.ToString()) g.Properties.View.FocusedRowHandle = i;
-            g.ClosePopup();
-        }
+        static void Choose(StorerBatchAdd d, string glu, string field, object value) { LookUps.Choose(Ui.Get<GridLookUpEdit>(d, glu), field, value); }
 
         /// <summary>
         /// 输入前缀、流水方式与个数后按确定

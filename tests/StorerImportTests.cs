@@ -52,17 +52,6 @@ namespace WmsTests
                 .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
         }
 
-        static List<List<string>> Read(string file)
-        {
-            using (FileStream fs = File.OpenRead(file))
-            {
-                ISheet sheet = WorkbookFactory.Create(fs).GetSheetAt(0);
-                DataFormatter fmt = new DataFormatter();
-                return Enumerable.Range(0, sheet.LastRowNum + 1).Select(r => Enumerable.Range(0, sheet.GetRow(r).LastCellNum)
-                    .Select(c => fmt.FormatCellValue(sheet.GetRow(r).GetCell(c))).ToList()).ToList();
-            }
-        }
-
         /// <summary>
         /// 导入格式：存为 Excel 模板
         /// </summary>
@@ -83,10 +72,11 @@ namespace WmsTests
         /// </summary>
         string Sheet(string name, params string[][] rows)
         {
+            string tpl = Template();
             IWorkbook book;
-            using (FileStream fs = File.OpenRead(Template()))
+            using (FileStream fs = File.OpenRead(tpl))
                 book = new XSSFWorkbook(fs);
-            List<string> head = Read(Path.Combine(Dir, "T6tpl.xlsx"))[0];
+            List<string> head = Excel.Read(tpl)[0];
             int[] cols = { head.IndexOf("储位代码"), head.IndexOf("仓库"), head.IndexOf("区域类型") };
             for (int r = 0; r < rows.Length; r++)
             {
@@ -185,7 +175,7 @@ namespace WmsTests
                 B("BtnExcel").PerformClick();
                 Ui.Pump();
             }
-            List<List<string>> rows = Read(file);
+            List<List<string>> rows = Excel.Read(file);
             Assert.Equal(Titles(""), rows[0]);
             Assert.Equal(new[] { "T6DUP", "T6P01", "T6P02" }, rows.Skip(1).Select(r => r[0]).OrderBy(c => c));
         }
@@ -193,7 +183,7 @@ namespace WmsTests
         [Fact]
         public void ImportFormatWritesTemplate()
         {
-            Assert.Equal(Titles(" And FieldName Not In ('IsUsed', 'IsFrozen', 'StorerKindName', 'Length', 'Width', 'High', 'Cubage', 'StoreLimitName')"), Read(Template())[0]);
+            Assert.Equal(Titles(" And FieldName Not In ('IsUsed', 'IsFrozen', 'StorerKindName', 'Length', 'Width', 'High', 'Cubage', 'StoreLimitName')"), Excel.Read(Template())[0]);
             Ui.Get<GridView>(f, "gvList").Columns.Clear();
             using (Dialogs d = Dialogs.Reply(DialogResult.OK))
             {
@@ -219,7 +209,7 @@ namespace WmsTests
             Assert.NotNull(Key("T6G01"));
             Assert.NotNull(Key("T6G02"));
             Assert.Equal(3, wrong);
-            List<List<string>> rows = Read(err);
+            List<List<string>> rows = Excel.Read(err);
             int des = rows[0].IndexOf(FrmBasWMS_GetRes.GetInfo("WrongDes"));
             Assert.Equal(new[] { "T6B01", "T6DUP", "T6B03" }, rows.Skip(1).Select(r => r[0]));
             Assert.All(rows.Skip(1), r => Assert.NotEqual("", r[des]));

@@ -102,33 +102,9 @@ namespace WmsTests
             }
         }
 
-        /// <summary>
-        /// 在弹出选择框的选择窗口中选 field = value 的行
-        /// </summary>
-        void Pick(string plu, string field, string value)
-        {
-            using (new Dialogs(d =>
-            {
-                GridView v = Ui.Get<GridView>(d, "gvList");
-                for (int i = 0; i < v.RowCount; i++)
-                    if (v.GetRowCellValue(i, field).ToString() == value) v.FocusedRowHandle = i;
-                Ui.Get<SimpleButton>(d, "BtnOK").PerformClick();
-                return null;
-            }))
-                Ui.Call(C<PopupLookUpEdit>(plu), "ShowLookUp");
-        }
+        void Pick(string plu, string field, string value) { LookUps.Choose(C<PopupLookUpEdit>(plu), field, value); }
 
-        /// <summary>
-        /// 在表格下拉框中选状态 value
-        /// </summary>
-        void Choose(string glu, int value)
-        {
-            GridLookUpEdit g = C<GridLookUpEdit>(glu);
-            g.ShowPopup();
-            for (int i = 0; i < g.Properties.View.RowCount; i++)
-                if (Convert.ToInt32(g.Properties.View.GetRowCellValue(i, "StateType")) == value) g.Properties.View.FocusedRowHandle = i;
-            g.ClosePopup();
-        }
+        void Choose(string glu, int value) { LookUps.Choose(C<GridLookUpEdit>(glu), "StateType", value); }
 
         [Fact]
         public void Open_ShowsTitlesColumnsAndAnEmptyList()

@@ -216,13 +216,9 @@ namespace WmsTests
                 DateTime before = DateTime.Now.AddSeconds(-1);
                 Ui.Call(f, "FrmWMS_SyncData_KeyUp", f, new KeyEventArgs(Keys.F5));
                 FileInfo file = new DirectoryInfo(desktop).GetFiles("DowloadError*.xlsx").Single(x => x.LastWriteTime >= before);
-                using (FileStream fs = file.OpenRead())
-                {
-                    NPOI.SS.UserModel.ISheet sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(fs).GetSheetAt(0);
-                    Assert.Equal("模块代码", sheet.GetRow(0).GetCell(0).StringCellValue);
-                    Assert.Equal("StorerType", sheet.GetRow(1).GetCell(0).StringCellValue);
-                    Assert.Null(sheet.GetRow(2));
-                }
+                List<List<string>> rows = Excel.Read(file.FullName);
+                Assert.Equal("模块代码", rows[0][0]);
+                Assert.Equal(new[] { "StorerType" }, rows.Skip(1).Select(r => r[0]));
                 file.Delete();
             }
         }

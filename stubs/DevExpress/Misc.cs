@@ -19,7 +19,7 @@ namespace DevExpress.Utils
     /// <summary>
     /// 水平对齐
     /// </summary>
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Center }
 
     /// <summary>
     /// 显示格式（FormatString + FormatType）
@@ -328,7 +328,7 @@ namespace DevExpress.Data
     /// <summary>
     /// 汇总类型
     /// </summary>
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum SummaryItemType { Count, Custom, None }
 }
 
 namespace DevExpress.XtraPrinting
@@ -341,7 +341,7 @@ namespace DevExpress.XtraPrinting
     /// <summary>
     /// xlsx 导出方式
     /// </summary>
-    public enum XlsxExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
+    public enum XlsxExportMode { SingleFile }
 
     /// <summary>
     /// xlsx 导出选项

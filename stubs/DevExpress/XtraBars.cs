@@ -6,9 +6,8 @@
 //   barManager1.Form = this;                                   // the form that shows the bars
 //   barManager1.Items.AddRange(new BarItem[] { BtnAdd, BtnExit });
 //   bar1.LinksPersistInfo.AddRange(new LinkPersistInfo[] { new LinkPersistInfo(BtnAdd), new LinkPersistInfo(BtnExit, true) });
-//   (or bar1.AddItem(BtnAdd)); a BarSubItem takes its items the same way and shows them as a drop-down.
+//   (or bar1.AddItem(BtnAdd)); a BarButtonItem with a DropDownControl (PopupMenu) shows as a split button.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -27,14 +26,6 @@ namespace DevExpress.XtraBars
     /// </summary>
     public class ItemClickEventArgs : EventArgs
     {
-        private readonly BarItem item;
-
-        public ItemClickEventArgs(BarItem item)
-        {
-            this.item = item;
-        }
-
-        public BarItem Item { get { return item; } }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -50,7 +41,7 @@ namespace DevExpress.XtraBars
         private BarItemVisibility visibility = BarItemVisibility.Always;
         private int id;
         private string name = "";
-        internal readonly List<ToolStripItem> views = new List<ToolStripItem>();
+        private readonly List<ToolStripItem> views = new List<ToolStripItem>();
 
         public event ItemClickEventHandler ItemClick;
 
@@ -71,7 +62,7 @@ namespace DevExpress.XtraBars
 
         internal void OnClick()
         {
-            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this));
+            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs());
         }
 
         /// <summary>
@@ -83,12 +74,20 @@ namespace DevExpress.XtraBars
             if (inMenu) v = new ToolStripMenuItem();
             else v = new ToolStripButton();
             v.Click += delegate { if (enabled) OnClick(); };
+            return AddView(v);
+        }
+
+        /// <summary>
+        /// 记下显示项并按本项设定显示
+        /// </summary>
+        internal ToolStripItem AddView(ToolStripItem v)
+        {
             views.Add(v);
             UpdateView(v);
             return v;
         }
 
-        internal void UpdateViews()
+        private void UpdateViews()
         {
             foreach (ToolStripItem v in views) UpdateView(v);
         }
@@ -107,6 +106,21 @@ namespace DevExpress.XtraBars
     /// </summary>
     public class BarButtonItem : BarItem
     {
+        private PopupMenu dropDownControl;
+
+        /// <summary>
+        /// 下拉菜单：工具条上显示为分割按钮，按钮触发 ItemClick，箭头列出菜单的项
+        /// </summary>
+        public PopupMenu DropDownControl { get { return dropDownControl; } set { dropDownControl = value; } }
+
+        internal override ToolStripItem CreateView(bool inMenu)
+        {
+            if (inMenu || dropDownControl == null) return base.CreateView(inMenu);
+            ToolStripSplitButton v = new ToolStripSplitButton();
+            v.DropDown = dropDownControl.menu;
+            v.ButtonClick += delegate { if (Enabled) OnClick(); };
+            return AddView(v);
+        }
     }
 
     /// <summary>
@@ -117,39 +131,10 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>
-    /// 子菜单项：其所含项以下拉显示
+    /// 子菜单项
     /// </summary>
     public class BarSubItem : BarItem
     {
-        private readonly LinksInfo links;
-
-        public BarSubItem()
-        {
-            links = new LinksInfo(this.AddItem);
-        }
-
-        public LinksInfo LinksPersistInfo { get { return links; } }
-
-        private readonly List<BarItem> items = new List<BarItem>();
-        private readonly List<ToolStripDropDownItem> dropDowns = new List<ToolStripDropDownItem>();
-
-        public void AddItem(BarItem item)
-        {
-            items.Add(item);
-            foreach (ToolStripDropDownItem d in dropDowns) d.DropDownItems.Add(item.CreateView(true));
-        }
-
-        internal override ToolStripItem CreateView(bool inMenu)
-        {
-            ToolStripDropDownItem v;
-            if (inMenu) v = new ToolStripMenuItem();
-            else v = new ToolStripDropDownButton();
-            foreach (BarItem i in items) v.DropDownItems.Add(i.CreateView(true));
-            dropDowns.Add(v);
-            views.Add(v);
-            UpdateViews();
-            return v;
-        }
     }
 
     /// <summary>
@@ -158,18 +143,18 @@ namespace DevExpress.XtraBars
     public class LinkPersistInfo
     {
         private readonly BarItem item;
-        private readonly bool beginGroup;
 
-        public LinkPersistInfo(BarItem item) : this(item, false) { }
-
-        public LinkPersistInfo(BarItem item, bool beginGroup)
+        public LinkPersistInfo(BarItem item)
         {
             this.item = item;
-            this.beginGroup = beginGroup;
         }
 
+        /// <summary>
+        /// beginGroup：项前的分组线（工具条上不画）
+        /// </summary>
+        public LinkPersistInfo(BarItem item, bool beginGroup) : this(item) { }
+
         internal BarItem Item { get { return item; } }
-        internal bool BeginGroup { get { return beginGroup; } }
     }
 
     /// <summary>
@@ -249,12 +234,6 @@ namespace DevExpress.XtraBars
             this.manager = manager;
         }
 
-        public void Add(Bar bar)
-        {
-            bars.Add(bar);
-            manager.AttachBars();
-        }
-
         public void AddRange(Bar[] items)
         {
             bars.AddRange(items);
@@ -291,13 +270,9 @@ namespace DevExpress.XtraBars
         private readonly BarItems items = new BarItems();
         private Control form;
 
-        public BarManager()
+        public BarManager(IContainer container)
         {
             bars = new Bars(this);
-        }
-
-        public BarManager(IContainer container) : this()
-        {
             if (container != null) container.Add(this);
         }
 
@@ -343,7 +318,7 @@ namespace DevExpress.XtraBars
     {
         private readonly List<BarItem> itemLinks = new List<BarItem>();
         private readonly LinksInfo links;
-        private readonly ContextMenuStrip menu = new ContextMenuStrip();
+        internal readonly ContextMenuStrip menu = new ContextMenuStrip();
         private BarManager manager;
 
         public PopupMenu()

@@ -56,7 +56,7 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>
     /// 边框样式
     /// </summary>
-    public enum BorderStyles { Default, NoBorder, Simple }
+    public enum BorderStyles { Default, NoBorder }
 
     /// <summary>
     /// 下拉关闭时的参数：Value 为选中的值
@@ -64,18 +64,15 @@ namespace DevExpress.XtraEditors.Controls
     public class CloseUpEventArgs : EventArgs
     {
         private object value;
-        private bool acceptValue;
         private readonly PopupCloseMode closeMode;
 
-        public CloseUpEventArgs(object value, bool acceptValue, PopupCloseMode closeMode)
+        public CloseUpEventArgs(object value, PopupCloseMode closeMode)
         {
             this.value = value;
-            this.acceptValue = acceptValue;
             this.closeMode = closeMode;
         }
 
         public object Value { get { return value; } set { this.value = value; } }
-        public bool AcceptValue { get { return acceptValue; } set { acceptValue = value; } }
         public PopupCloseMode CloseMode { get { return closeMode; } }
     }
 
@@ -86,16 +83,13 @@ namespace DevExpress.XtraEditors.Controls
     /// </summary>
     public class ChangingEventArgs : CancelEventArgs
     {
-        private readonly object oldValue;
         private object newValue;
 
-        public ChangingEventArgs(object oldValue, object newValue)
+        public ChangingEventArgs(object newValue)
         {
-            this.oldValue = oldValue;
             this.newValue = newValue;
         }
 
-        public object OldValue { get { return oldValue; } }
         public object NewValue { get { return newValue; } set { newValue = value; } }
     }
 
@@ -106,17 +100,7 @@ namespace DevExpress.XtraEditors.Controls
     /// </summary>
     public class ClosedEventArgs : EventArgs
     {
-        private readonly PopupCloseMode closeMode;
-
-        public ClosedEventArgs(PopupCloseMode closeMode)
-        {
-            this.closeMode = closeMode;
-        }
-
-        public PopupCloseMode CloseMode { get { return closeMode; } }
     }
-
-    public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Mask
@@ -358,7 +342,7 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// 按钮图片位置
     /// </summary>
-    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight }
+    public enum ImageLocation { Default, MiddleLeft }
 
     /// <summary>
     /// 下拉关闭方式：Normal 选中后关闭，Cancel 取消，Immediate 失去焦点时关闭
@@ -410,7 +394,7 @@ namespace DevExpress.XtraEditors
                 UpdateDisplay();
                 return true;
             }
-            ChangingEventArgs e = new ChangingEventArgs(editValue, value);
+            ChangingEventArgs e = new ChangingEventArgs(value);
             if (EditValueChanging != null) EditValueChanging(this, e);
             if (e.Cancel)
             {
@@ -470,6 +454,16 @@ namespace DevExpress.XtraEditors
         {
             UpdateDisplay();
         }
+
+        /// <summary>
+        /// 内部控件的按键与点击作为本编辑器的事件
+        /// </summary>
+        internal void ForwardInput(Control inner)
+        {
+            inner.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
+            inner.KeyPress += delegate(object s, KeyPressEventArgs e) { OnKeyPress(e); };
+            inner.Click += delegate(object s, EventArgs e) { OnClick(e); };
+        }
     }
 
     /// <summary>
@@ -485,11 +479,9 @@ namespace DevExpress.XtraEditors
             textBox = new TextBox();
             textBox.Dock = DockStyle.Fill;
             textBox.TextChanged += TextBox_TextChanged;
-            textBox.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
-            textBox.KeyPress += delegate(object s, KeyPressEventArgs e) { OnKeyPress(e); };
+            ForwardInput(textBox);
             textBox.KeyUp += delegate(object s, KeyEventArgs e) { OnKeyUp(e); };
             textBox.LostFocus += delegate(object s, EventArgs e) { OnLostFocus(e); };
-            textBox.Click += delegate(object s, EventArgs e) { OnClick(e); };
             textBox.DoubleClick += delegate(object s, EventArgs e) { OnDoubleClick(e); };
             textBox.Validated += delegate { OnTextCommitted(); };
             this.Controls.Add(textBox);
@@ -613,9 +605,7 @@ namespace DevExpress.XtraEditors
             checkBox = new CheckBox();
             checkBox.Dock = DockStyle.Fill;
             checkBox.CheckedChanged += CheckBox_CheckedChanged;
-            checkBox.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
-            checkBox.KeyPress += delegate(object s, KeyPressEventArgs e) { OnKeyPress(e); };
-            checkBox.Click += delegate(object s, EventArgs e) { OnClick(e); };
+            ForwardInput(checkBox);
             this.Controls.Add(checkBox);
             this.Height = 19;
             SetEditValue(Properties.ValueUnchecked);
@@ -691,7 +681,7 @@ namespace DevExpress.XtraEditors
 
     /// <summary>
     /// 带下拉的编辑器：ShowPopup 打开，用户选定后 ClosePopup（CloseUp 事件，随后 EditValue = e.Value），
-    /// Esc 或 CancelPopup 取消，失去焦点以 Immediate 关闭
+    /// Esc 取消，失去焦点以 Immediate 关闭
     /// </summary>
     public abstract class PopupBaseEdit : TextEdit
     {
@@ -701,7 +691,6 @@ namespace DevExpress.XtraEditors
         private bool popupActivated;
 
         public event CloseUpEventHandler CloseUp;
-        public event ClosedEventHandler Closed;
 
         protected PopupBaseEdit()
         {
@@ -711,10 +700,10 @@ namespace DevExpress.XtraEditors
             dropButton.Text = "▼";
             dropButton.Font = new Font(FontFamily.GenericSansSerif, 6F);
             dropButton.TabStop = false;
-            dropButton.Click += delegate { if (IsPopupOpen) CancelPopup(); else ShowPopup(); };
+            dropButton.Click += delegate { if (popupOpen) ClosePopup(PopupCloseMode.Cancel); else ShowPopup(); };
             this.Controls.Add(dropButton);
             textBox.KeyDown += TextBox_KeyDown;
-            textBox.MouseDown += delegate { if (!AllowTyping && !IsPopupOpen) ShowPopup(); };
+            textBox.MouseDown += delegate { if (!AllowTyping && !popupOpen) ShowPopup(); };
         }
 
         private void TextBox_KeyDown(object sender, KeyEventArgs e)
@@ -725,11 +714,6 @@ namespace DevExpress.XtraEditors
                 e.Handled = true;
             }
         }
-
-        /// <summary>
-        /// 下拉是否打开
-        /// </summary>
-        public bool IsPopupOpen { get { return popupOpen; } }
 
         /// <summary>
         /// 打开下拉（只读或禁用时不打开）
@@ -770,24 +754,14 @@ namespace DevExpress.XtraEditors
             ClosePopup(PopupCloseMode.Normal);
         }
 
-        /// <summary>
-        /// 取消下拉
-        /// </summary>
-        public void CancelPopup()
-        {
-            ClosePopup(PopupCloseMode.Cancel);
-        }
-
         internal void ClosePopup(PopupCloseMode mode)
         {
             if (!popupOpen) return;
             popupOpen = false;
-            bool accept = mode == PopupCloseMode.Normal;
-            CloseUpEventArgs e = new CloseUpEventArgs(accept ? GetPopupValue() : EditValue, accept, mode);
+            CloseUpEventArgs e = new CloseUpEventArgs(mode == PopupCloseMode.Normal ? GetPopupValue() : EditValue, mode);
             if (CloseUp != null) CloseUp(this, e);
             if (popupForm != null) popupForm.Hide();
-            if (e.AcceptValue && mode == PopupCloseMode.Normal) EditValue = e.Value;
-            if (Closed != null) Closed(this, new ClosedEventArgs(mode));
+            if (mode == PopupCloseMode.Normal) EditValue = e.Value;
         }
 
         /// <summary>
@@ -807,7 +781,7 @@ namespace DevExpress.XtraEditors
 
             protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
             {
-                if (keyData == Keys.Escape) { owner.CancelPopup(); return true; }
+                if (keyData == Keys.Escape) { owner.ClosePopup(PopupCloseMode.Cancel); return true; }
                 if (keyData == Keys.Enter) { owner.ClosePopup(); return true; }
                 return base.ProcessCmdKey(ref msg, keyData);
             }
@@ -1168,6 +1142,9 @@ namespace DevExpress.XtraEditors
 
         public SimpleButton()
         {
+            // Mono 的按钮把文字区上下各缩进 4 像素，且只画完整的行：22 像素及以下的按钮文字便画不出来；
+            // 上下 -3 的 Padding 抵去缩进，文字区只留 1 像素边
+            this.Padding = new Padding(0, -3, 0, -3);
             appearance.Changed += delegate { appearance.ApplyTo(this); };
         }
 

@@ -274,7 +274,7 @@ namespace DevExpress.XtraGrid.Columns
     /// <summary>
     /// 固定列
     /// </summary>
-    public enum FixedStyle { None, Left, Right }
+    public enum FixedStyle { None, Left }
 
     /// <summary>
     /// 列选项
@@ -502,7 +502,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>
     /// 过滤面板显示方式
     /// </summary>
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, Never }
 
     /// <summary>
     /// 焦点行改变参数
@@ -568,47 +568,55 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>
     /// 焦点框样式
     /// </summary>
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus }
+    public enum DrawFocusRectStyle { CellFocus, RowFocus }
+
+    /// <summary>
+    /// 会影响表格显示的选项：值改变时写入并通知表格（columnsToo 为 true 时重建列）
+    /// </summary>
+    internal static class OptionSetter
+    {
+        internal static void Set(ref bool field, bool value, Action<bool> changed, bool columnsToo)
+        {
+            if (field == value) return;
+            field = value;
+            if (changed != null) changed(columnsToo);
+        }
+    }
 
     public class GridOptionsView
     {
         internal Action<bool> changed;
-        private bool showGroupPanel = true, columnAutoWidth = true, showFooter, showAutoFilterRow;
-        private ShowFilterPanelMode showFilterPanelMode = ShowFilterPanelMode.Default;
+        private bool columnAutoWidth = true, showFooter;
 
-        public bool ShowGroupPanel { get { return showGroupPanel; } set { showGroupPanel = value; } }
-        public bool ColumnAutoWidth { get { return columnAutoWidth; } set { if (columnAutoWidth == value) return; columnAutoWidth = value; if (changed != null) changed(false); } }
-        public ShowFilterPanelMode ShowFilterPanelMode { get { return showFilterPanelMode; } set { showFilterPanelMode = value; } }
-        public bool ShowFooter { get { return showFooter; } set { if (showFooter == value) return; showFooter = value; if (changed != null) changed(false); } }
-        public bool ShowAutoFilterRow { get { return showAutoFilterRow; } set { showAutoFilterRow = value; } }
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ColumnAutoWidth { get { return columnAutoWidth; } set { OptionSetter.Set(ref columnAutoWidth, value, changed, false); } }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public bool ShowFooter { get { return showFooter; } set { OptionSetter.Set(ref showFooter, value, changed, false); } }
+        public bool ShowAutoFilterRow { get; set; }
     }
 
     public class GridOptionsSelection
     {
         internal Action<bool> changed;
-        private bool enableAppearanceFocusedCell = true, multiSelect;
+        private bool multiSelect;
 
-        public bool EnableAppearanceFocusedCell { get { return enableAppearanceFocusedCell; } set { enableAppearanceFocusedCell = value; } }
-        public bool MultiSelect { get { return multiSelect; } set { if (multiSelect == value) return; multiSelect = value; if (changed != null) changed(false); } }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool MultiSelect { get { return multiSelect; } set { OptionSetter.Set(ref multiSelect, value, changed, false); } }
     }
 
     public class GridOptionsMenu
     {
-        private bool enableColumnMenu = true, enableFooterMenu = true, enableGroupPanelMenu = true;
-
-        public bool EnableColumnMenu { get { return enableColumnMenu; } set { enableColumnMenu = value; } }
-        public bool EnableFooterMenu { get { return enableFooterMenu; } set { enableFooterMenu = value; } }
-        public bool EnableGroupPanelMenu { get { return enableGroupPanelMenu; } set { enableGroupPanelMenu = value; } }
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
     }
 
     public class GridOptionsCustomization
     {
-        private bool allowColumnMoving = true, allowFilter = true, allowGroup = true, allowSort = true;
-
-        public bool AllowColumnMoving { get { return allowColumnMoving; } set { allowColumnMoving = value; } }
-        public bool AllowFilter { get { return allowFilter; } set { allowFilter = value; } }
-        public bool AllowGroup { get { return allowGroup; } set { allowGroup = value; } }
-        public bool AllowSort { get { return allowSort; } set { allowSort = value; } }
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
     }
 
     public class GridOptionsBehavior
@@ -616,24 +624,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal Action<bool> changed;
         private bool editable = true, readOnly;
 
-        public bool Editable { get { return editable; } set { if (editable == value) return; editable = value; if (changed != null) changed(true); } }
-        public bool ReadOnly { get { return readOnly; } set { if (readOnly == value) return; readOnly = value; if (changed != null) changed(true); } }
+        public bool Editable { get { return editable; } set { OptionSetter.Set(ref editable, value, changed, true); } }
+        public bool ReadOnly { get { return readOnly; } set { OptionSetter.Set(ref readOnly, value, changed, true); } }
     }
 
     public class GridOptionsFilter
     {
-        private bool allowColumnMRUFilterList = true, allowFilterEditor = true, allowMRUFilterList = true;
-
-        public bool AllowColumnMRUFilterList { get { return allowColumnMRUFilterList; } set { allowColumnMRUFilterList = value; } }
-        public bool AllowFilterEditor { get { return allowFilterEditor; } set { allowFilterEditor = value; } }
-        public bool AllowMRUFilterList { get { return allowMRUFilterList; } set { allowMRUFilterList = value; } }
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowMRUFilterList { get; set; } = true;
     }
 
     public class GridOptionsNavigation
     {
-        private bool enterMoveNextColumn;
-
-        public bool EnterMoveNextColumn { get { return enterMoveNextColumn; } set { enterMoveNextColumn = value; } }
+        public bool EnterMoveNextColumn { get; set; }
     }
 
     /// <summary>
@@ -886,12 +890,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private static void ApplyHeaderAlignment(DataGridViewColumn dc, GridColumn c)
         {
-            switch (c.AppearanceHeader.TextOptions.HAlignment)
-            {
-                case HorzAlignment.Center: dc.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter; break;
-                case HorzAlignment.Far: dc.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight; break;
-                case HorzAlignment.Near: dc.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft; break;
-            }
+            if (c.AppearanceHeader.TextOptions.HAlignment == HorzAlignment.Center) dc.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 
         private void OptionsChanged(bool columnsToo)

@@ -2,7 +2,6 @@
 // A TabControl whose TabPages list keeps every page; pages with PageVisible = false are taken out of the
 // underlying TabControl, while SelectedTabPageIndex keeps indexing the full list.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -44,26 +43,14 @@ namespace DevExpress.XtraTab
     /// <summary>
     /// 页签页集合（全部页，含隐藏页）
     /// </summary>
-    public class XtraTabPageCollection : IEnumerable
+    public class XtraTabPageCollection
     {
-        private readonly List<XtraTabPage> pages = new List<XtraTabPage>();
+        internal readonly List<XtraTabPage> pages = new List<XtraTabPage>();
         private readonly XtraTabControl owner;
 
         internal XtraTabPageCollection(XtraTabControl owner)
         {
             this.owner = owner;
-        }
-
-        public int Count { get { return pages.Count; } }
-
-        public XtraTabPage this[int index] { get { return pages[index]; } }
-
-        public void Add(XtraTabPage page)
-        {
-            if (pages.Contains(page)) return;
-            page.owner = owner;
-            pages.Add(page);
-            owner.UpdatePages();
         }
 
         public void AddRange(XtraTabPage[] items)
@@ -75,16 +62,6 @@ namespace DevExpress.XtraTab
                 pages.Add(p);
             }
             owner.UpdatePages();
-        }
-
-        public int IndexOf(XtraTabPage page)
-        {
-            return pages.IndexOf(page);
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return pages.GetEnumerator();
         }
     }
 
@@ -129,10 +106,10 @@ namespace DevExpress.XtraTab
         /// </summary>
         public int SelectedTabPageIndex
         {
-            get { return SelectedTabPage == null ? -1 : tabPages.IndexOf(SelectedTabPage); }
+            get { return SelectedTabPage == null ? -1 : tabPages.pages.IndexOf(SelectedTabPage); }
             set
             {
-                if (value >= 0 && value < tabPages.Count) SelectedTabPage = tabPages[value];
+                if (value >= 0 && value < tabPages.pages.Count) SelectedTabPage = tabPages.pages[value];
             }
         }
 
@@ -142,7 +119,7 @@ namespace DevExpress.XtraTab
         internal void UpdatePages()
         {
             List<TabPage> visible = new List<TabPage>();
-            foreach (XtraTabPage p in tabPages) if (p.PageVisible) visible.Add(p);
+            foreach (XtraTabPage p in tabPages.pages) if (p.PageVisible) visible.Add(p);
             bool same = visible.Count == base.TabPages.Count;
             for (int i = 0; same && i < visible.Count; i++) same = base.TabPages[i] == visible[i];
             XtraTabPage sel = SelectedTabPage;

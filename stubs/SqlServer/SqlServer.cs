@@ -72,7 +72,7 @@ namespace SqlServer
         /// <summary>
         /// 把 T-SQL 文字改写为 PostgreSQL 文字
         /// </summary>
-        public static string Translate(string tsql)
+        private static string Translate(string tsql)
         {
             List<string> result = new List<string>();
             foreach (string stmt in Split(tsql))

@@ -39,7 +39,7 @@ namespace WmsServer
         public DataTable GetTableData(string tableName, string fieldList, string whereList)
         {
             string sql = "Select " + (string.IsNullOrEmpty(fieldList) ? "*" : fieldList) + " From " + tableName;
-            if (!string.IsNullOrEmpty(whereList) && whereList.Trim() != string.Empty)
+            if (!string.IsNullOrWhiteSpace(whereList))
                 sql += " Where " + whereList;
             DataTable dt = Query(sql);
             dt.TableName = tableName;

@@ -63,9 +63,9 @@ namespace CommonCls
         }
 
         /// <summary>
-        /// 值写成 SQL 常量：加单引号（内部单引号成对），空值为 NULL
+        /// 值写成 SQL 常量：加单引号（内部单引号成对），空值为 NULL，由数据库按字段类型转换
         /// </summary>
-        private static string SqlValue(object value)
+        internal static string SqlValue(object value)
         {
             if (value == null || value == DBNull.Value) return "NULL";
             if (value is DateTime) return "'" + ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";

@@ -63,7 +63,7 @@ namespace FacPUB
         /// <returns></returns>
         public static DataTable GetBaseData(string formModule, string dataModuleCode, string filter)
         {
-            if ((filter ?? string.Empty).Trim() == string.Empty) return BaseData.GetBaseData(dataModuleCode).Copy();
+            if (string.IsNullOrWhiteSpace(filter)) return BaseData.GetBaseData(dataModuleCode).Copy();
             return Wordbook.ExecutQuery("Select * From " + BaseData.GetSourceName(dataModuleCode) + " Where " + filter);
         }
     }

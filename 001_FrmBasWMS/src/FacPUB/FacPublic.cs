@@ -60,9 +60,9 @@ namespace FacPUB
         }
 
         /// <summary>
-        /// 写 Excel：首行为列标题，按扩展名决定格式
+        /// 写 Excel：首行为列标题（Caption），按扩展名决定格式（.xls 为 Excel2003，其他为 Excel2007）
         /// </summary>
-        private static void WriteExcel(DataTable dt, string fileName)
+        internal static void WriteExcel(DataTable dt, string fileName)
         {
             IWorkbook book = Path.GetExtension(fileName).ToLower() == ".xls" ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
             ISheet sheet = book.CreateSheet("Sheet1");

@@ -58,16 +58,14 @@ namespace FacPUB
         #endregion
 
         #region 服务器日期
-        private static DateTime? sysDate;
         private static DateTime? staticServerShortDate;
 
         /// <summary>
-        /// 系统日期（数据库服务器当前时间；设定后为设定值）
+        /// 系统日期（数据库服务器当前时间）
         /// </summary>
         public static DateTime SysDate
         {
-            get { return sysDate ?? GetServerDate(); }
-            set { sysDate = value; }
+            get { return GetServerDate(); }
         }
 
         /// <summary>
@@ -80,7 +78,6 @@ namespace FacPUB
                 if (staticServerShortDate == null) staticServerShortDate = GetServerDate().Date;
                 return staticServerShortDate.Value;
             }
-            set { staticServerShortDate = value.Date; }
         }
 
         /// <summary>

@@ -94,27 +94,93 @@ namespace FrmBasWMS
         #endregion
 
         #region 标题
+        /// <summary>
+        /// 上级代码的标题
+        /// </summary>
         public string ParentIDText { get; private set; }
+        /// <summary>
+        /// 所属仓库的标题
+        /// </summary>
         public string StockIDText { get; private set; }
+        /// <summary>
+        /// 货架类型的标题
+        /// </summary>
         public string ShelfTypeIDText { get; private set; }
+        /// <summary>
+        /// 拣货类型的标题
+        /// </summary>
         public string PickingTypeText { get; private set; }
+        /// <summary>
+        /// 储位类型的标题
+        /// </summary>
         public string StorerTypeIDText { get; private set; }
+        /// <summary>
+        /// 储位种类的标题
+        /// </summary>
         public string StoreKindText { get; private set; }
+        /// <summary>
+        /// 堆栈限制的标题
+        /// </summary>
         public string StackLimitText { get; private set; }
+        /// <summary>
+        /// 储位限制的标题
+        /// </summary>
         public string StoreLimitText { get; private set; }
+        /// <summary>
+        /// ABC分类的标题
+        /// </summary>
         public string ABCTypeText { get; private set; }
+        /// <summary>
+        /// 存放品牌的标题
+        /// </summary>
         public string CardIDText { get; private set; }
+        /// <summary>
+        /// 存放种类的标题
+        /// </summary>
         public string KindIDText { get; private set; }
+        /// <summary>
+        /// 储位全编号的标题
+        /// </summary>
         public string FullCodeText { get; private set; }
+        /// <summary>
+        /// 区域类型的标题
+        /// </summary>
         public string ExtentCodeText { get; private set; }
+        /// <summary>
+        /// 允许混放的标题
+        /// </summary>
         public string CanMiscibleText { get; private set; }
+        /// <summary>
+        /// 备注的标题
+        /// </summary>
         public string RemarkText { get; private set; }
+        /// <summary>
+        /// 是否冻结的标题
+        /// </summary>
         public string IsFrozenText { get; private set; }
+        /// <summary>
+        /// 允许使用的标题
+        /// </summary>
         public string AllowUsedText { get; private set; }
+        /// <summary>
+        /// 已使用的标题
+        /// </summary>
         public string IsUsedText { get; private set; }
+        /// <summary>
+        /// 长的标题
+        /// </summary>
         public string LengthText { get; private set; }
+        /// <summary>
+        /// 宽的标题
+        /// </summary>
         public string WidthText { get; private set; }
+        /// <summary>
+        /// 高的标题
+        /// </summary>
         public string HighText { get; private set; }
+        /// <summary>
+        /// 容积的标题
+        /// </summary>
         public string CubageText { get; private set; }
         #endregion
     }

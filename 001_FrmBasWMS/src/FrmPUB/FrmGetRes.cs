@@ -1,5 +1,3 @@
-using LanguageResource.EntityLibrary;
-
 namespace FrmPUB
 {
     /// <summary>
@@ -8,20 +6,13 @@ namespace FrmPUB
     public static class FrmGetRes
     {
         /// <summary>
-        /// 框架窗体语言资源类。
-        /// </summary>
-        private static GetLanguageInfo gli = GetLanguageInfo.CreateInstance("FrmPUB");
-
-        /// <summary>
         /// 获取存储在框架窗体语言资源里的指定资源项的描述。
         /// </summary>
         /// <param name="infoID">资讯ID</param>
         /// <returns>返回存储在资源里的指定资源项的描述，没有时为空串。</returns>
         public static string GetInfo(string infoID)
         {
-            string result = gli.GetInfoDesc(infoID);
-            if (string.IsNullOrEmpty(result)) result = "";
-            return result;
+            return FacPUB.Resource.GetInfo("FrmPUB", infoID);
         }
     }
 }

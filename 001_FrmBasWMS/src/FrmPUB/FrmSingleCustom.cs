@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.IO;
 using System.Windows.Forms;
 using CommonCls;
 using FacBasic;
 using FacPUB;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 
 namespace FrmPUB
 {
@@ -21,7 +17,10 @@ namespace FrmPUB
     {
         private readonly Fac_Basic_2Table single;
         private readonly DataView fields;
-        private readonly string titleField = SysParam.SystemLanguage + "FieldTitle";
+        /// <summary>
+        /// 列表资料：各列为显示的栏位（Caption 为栏位标题）
+        /// </summary>
+        private readonly DataTable listTable;
         private readonly PrintDocument printDoc = new PrintDocument();
         private readonly Font printFont = new Font(System.Drawing.FontFamily.GenericSansSerif, 9F);
         private readonly Font titleFont = new Font(System.Drawing.FontFamily.GenericSansSerif, 14F, FontStyle.Bold);
@@ -46,6 +45,7 @@ namespace FrmPUB
         {
             this.single = single;
             fields = new DataView(single.FieldInfoTable, "ShowFlag = 1", "ShowSequence", DataViewRowState.CurrentRows);
+            listTable = GetListTable();
 
             btnOK.Location = new Point(12, 8);
             btnOK.Name = "btnOK";
@@ -120,6 +120,31 @@ namespace FrmPUB
             set { txtFileName.Text = value; }
         }
 
+        /// <summary>
+        /// 列表资料：MastEditView 各行显示的栏位，列标题为系统语言的栏位标题
+        /// </summary>
+        private DataTable GetListTable()
+        {
+            DataTable dt = new DataTable(single.SingleTitle);
+            DataView rows = single.MastEditView;
+            foreach (DataRowView field in fields)
+            {
+                string name = field["FieldName"].ToString().Trim();
+                DataColumn col = dt.Columns.Add(name, rows.Table.Columns.Contains(name) ? rows.Table.Columns[name].DataType : typeof(string));
+                col.Caption = field[SysParam.SystemLanguage + "FieldTitle"].ToString().Trim();
+            }
+            foreach (DataRowView drv in rows)
+            {
+                DataRow dr = dt.NewRow();
+                foreach (DataColumn col in dt.Columns)
+                {
+                    if (rows.Table.Columns.Contains(col.ColumnName)) dr[col] = drv[col.ColumnName];
+                }
+                dt.Rows.Add(dr);
+            }
+            return dt;
+        }
+
         #region 打印
         private void printDoc_BeginPrint(object sender, PrintEventArgs e)
         {
@@ -146,28 +171,26 @@ namespace FrmPUB
             g.DrawString(single.SingleTitle, titleFont, Brushes.Black, 0, 0);
             float y = titleFont.GetHeight(g) + 10;
             List<string> titles = new List<string>();
-            for (int i = 0; i < fields.Count; i++)
+            foreach (DataColumn col in listTable.Columns)
             {
-                titles.Add(fields[i][titleField].ToString().Trim());
+                titles.Add(col.Caption);
             }
             DrawLine(g, y, titles);
             y += lineHeight;
             g.DrawLine(Pens.Black, 0, y - 2, width, y - 2);
 
-            DataView rows = single.MastEditView;
-            while (rowIndex < rows.Count && y + lineHeight <= bottom)
+            while (rowIndex < listTable.Rows.Count && y + lineHeight <= bottom)
             {
                 List<string> values = new List<string>();
-                for (int i = 0; i < fields.Count; i++)
+                foreach (object value in listTable.Rows[rowIndex].ItemArray)
                 {
-                    string field = fields[i]["FieldName"].ToString().Trim();
-                    values.Add(rows.Table.Columns.Contains(field) ? rows[rowIndex][field].ToString() : string.Empty);
+                    values.Add(value.ToString());
                 }
                 DrawLine(g, y, values);
                 y += lineHeight;
                 rowIndex++;
             }
-            e.HasMorePages = rowIndex < rows.Count;
+            e.HasMorePages = rowIndex < listTable.Rows.Count;
         }
 
         /// <summary>
@@ -254,31 +277,7 @@ namespace FrmPUB
             }
             try
             {
-                IWorkbook book = Path.GetExtension(this.FileName).ToLower() == ".xls" ? (IWorkbook)new HSSFWorkbook() : new XSSFWorkbook();
-                ISheet sheet = book.CreateSheet("Sheet1");
-                IRow header = sheet.CreateRow(0);
-                DataView rows = single.MastEditView;
-                for (int c = 0; c < fields.Count; c++)
-                {
-                    header.CreateCell(c).SetCellValue(fields[c][titleField].ToString().Trim());
-                }
-                for (int r = 0; r < rows.Count; r++)
-                {
-                    IRow row = sheet.CreateRow(r + 1);
-                    for (int c = 0; c < fields.Count; c++)
-                    {
-                        string field = fields[c]["FieldName"].ToString().Trim();
-                        object value = rows.Table.Columns.Contains(field) ? rows[r][field] : DBNull.Value;
-                        if (value is decimal || value is double || value is int || value is long)
-                            row.CreateCell(c).SetCellValue(Convert.ToDouble(value));
-                        else
-                            row.CreateCell(c).SetCellValue(value.ToString());
-                    }
-                }
-                using (FileStream fs = new FileStream(this.FileName, FileMode.Create, FileAccess.Write))
-                {
-                    book.Write(fs);
-                }
+                FacPublic.WriteExcel(listTable, this.FileName);
             }
             catch (Exception ex)
             {

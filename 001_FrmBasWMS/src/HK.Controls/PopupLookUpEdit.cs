@@ -122,30 +122,58 @@ namespace HK.Controls
         public string SplitSymbol { get; set; }
 
         /// <summary>
-        /// 选择窗口显示的字段、标题、列宽（以 SplitSymbol 分隔）
+        /// 选择窗口显示的字段（以 SplitSymbol 分隔）
         /// </summary>
         public string ShowFieldList { get; set; }
+
+        /// <summary>
+        /// 选择窗口各列的标题（以 SplitSymbol 分隔）
+        /// </summary>
         public string ShowTitleList { get; set; }
+
+        /// <summary>
+        /// 选择窗口各列的宽度（以 SplitSymbol 分隔）
+        /// </summary>
         public string ColumnWidthList { get; set; }
 
         /// <summary>
-        /// 资料中的ID、代码、名称字段
+        /// 资料中的ID字段
         /// </summary>
         public string IDField { get; set; }
+
+        /// <summary>
+        /// 资料中的代码字段
+        /// </summary>
         public string CodeField { get; set; }
+
+        /// <summary>
+        /// 资料中的名称字段
+        /// </summary>
         public string NameField { get; set; }
 
         /// <summary>
-        /// 绑定记录（SourceBindView 的当前行）中接收ID、代码、名称的字段
+        /// 绑定记录中接收ID的字段
         /// </summary>
         public string BindIDField { get; set; }
+
+        /// <summary>
+        /// 绑定记录中接收代码的字段
+        /// </summary>
         public string BindCodeField { get; set; }
+
+        /// <summary>
+        /// 绑定记录中接收名称的字段
+        /// </summary>
         public string BindNameField { get; set; }
 
         /// <summary>
-        /// 绑定记录
+        /// 绑定记录的视图：选定后写入其当前行
         /// </summary>
         public DataView SourceBindView { get; set; }
+
+        /// <summary>
+        /// 绑定记录的记录管理器（为空时取 SourceBindView 的）
+        /// </summary>
         public BindingManagerBase SourceBindPoint { get; set; }
 
         /// <summary>
@@ -159,15 +187,23 @@ namespace HK.Controls
         public string ControlSelectType { get; set; }
 
         /// <summary>
-        /// 是否显示代码框，代码框宽度
+        /// 是否显示代码框
         /// </summary>
         public bool ShowCodeField { get; set; }
+
+        /// <summary>
+        /// 代码框宽度（0 为控件宽度的三分之一）
+        /// </summary>
         public int CodeFieldWidth { get; set; }
 
         /// <summary>
-        /// 代码框、名称框是否不可输入
+        /// 代码框是否不可输入
         /// </summary>
         public bool TextCodeReadOnly { get; set; }
+
+        /// <summary>
+        /// 名称框是否不可输入
+        /// </summary>
         public bool TextReadOnly { get; set; }
 
         /// <summary>
@@ -186,21 +222,53 @@ namespace HK.Controls
         public Font DisplayPanelFont { get; set; }
 
         /// <summary>
-        /// 可由选择窗口打开的基础资料窗体
+        /// 可由选择窗口打开的基础资料窗体模块
         /// </summary>
         public string FormModuleCode { get; set; }
+
+        /// <summary>
+        /// 选择窗口的标题（为空时用 Caption）
+        /// </summary>
         public string FormTitle { get; set; }
 
         /// <summary>
-        /// 树状选择的设定
+        /// 树状选择：总是建立节点（设计器设定）
         /// </summary>
         public bool AllwaysCreateNode { get; set; }
+
+        /// <summary>
+        /// 树状选择：明细标志字段（设计器设定）
+        /// </summary>
         public string DetailField { get; set; }
+
+        /// <summary>
+        /// 树状选择：下级记录字段（设计器设定）
+        /// </summary>
         public string SubRecordField { get; set; }
+
+        /// <summary>
+        /// 树状选择：上级ID字段（设计器设定）
+        /// </summary>
         public string ParentID { get; set; }
+
+        /// <summary>
+        /// 树状选择：根节点代码（设计器设定）
+        /// </summary>
         public string RootCode { get; set; }
+
+        /// <summary>
+        /// 树状选择：根节点标题（设计器设定）
+        /// </summary>
         public string RootTitle { get; set; }
+
+        /// <summary>
+        /// 树状选择：是否全部展开（设计器设定）
+        /// </summary>
         public bool IsExpandAll { get; set; }
+
+        /// <summary>
+        /// 树状选择：是否只能选明细（设计器设定）
+        /// </summary>
         public bool IsOnlyDetail { get; set; }
 
         /// <summary>
@@ -337,26 +405,38 @@ namespace HK.Controls
         internal string GetFilter()
         {
             List<string> list = new List<string>();
-            if (!string.IsNullOrEmpty(DataFilter) && DataFilter.Trim() != string.Empty) list.Add("(" + DataFilter + ")");
-            if (!string.IsNullOrEmpty(FilterCondition) && FilterCondition.Trim() != string.Empty) list.Add("(" + FilterCondition + ")");
+            if (!string.IsNullOrWhiteSpace(DataFilter)) list.Add("(" + DataFilter + ")");
+            if (!string.IsNullOrWhiteSpace(FilterCondition)) list.Add("(" + FilterCondition + ")");
             return string.Join(" And ", list.ToArray());
         }
 
+        /// <summary>
+        /// 选择窗口中要求重新读取资料
+        /// </summary>
         internal void OnLookUpRefresh()
         {
             if (LookUpRefresh != null) LookUpRefresh(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// 是否有重新读取资料的处理
+        /// </summary>
         internal bool HasLookUpRefresh
         {
             get { return LookUpRefresh != null; }
         }
 
+        /// <summary>
+        /// 选择窗口中要求打开基础资料窗体
+        /// </summary>
         internal void OnLookUpOpenBase()
         {
             if (LookUpOpenBase != null) LookUpOpenBase(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// 是否可打开基础资料窗体
+        /// </summary>
         internal bool HasLookUpOpenBase
         {
             get { return LookUpOpenBase != null && !string.IsNullOrEmpty(FormModuleCode); }

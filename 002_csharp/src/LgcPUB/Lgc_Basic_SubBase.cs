@@ -25,9 +25,9 @@ namespace LgcPUB
         /// <returns></returns>
         public DataSet GetSingleInfo(string connString, string sysLang, string moduleCode)
         {
-            string code = moduleCode.Replace("'", "''");
-            string sql = "Select * From Sys_SingleInfo Where ModuleCode = '" + code + "'"
-                + " Select * From Sys_SingleField Where ModuleCode = '" + code + "' Order By ShowSequence";
+            string code = SqlValue(moduleCode);
+            string sql = "Select * From Sys_SingleInfo Where ModuleCode = " + code
+                + " Select * From Sys_SingleField Where ModuleCode = " + code + " Order By ShowSequence";
             return DataAccess.ExecDataSetQuery(connString, sql);
         }
         #endregion
@@ -52,8 +52,8 @@ namespace LgcPUB
 
             //按语言保存的字段取该语言的值，没有的保留基本值
             string key = info["KeyFieldName"].ToString().Trim();
-            DataTable lan = DataAccess.ExecDataSetQuery(connString, "Select KeyValue, FieldName, FieldValue From Sys_UserDataLan Where ModuleCode = '"
-                + moduleCode.Replace("'", "''") + "' And Lang = '" + (sysLang ?? string.Empty).Replace("'", "''") + "'").Tables[0];
+            DataTable lan = DataAccess.ExecDataSetQuery(connString, "Select KeyValue, FieldName, FieldValue From Sys_UserDataLan Where ModuleCode = "
+                + SqlValue(moduleCode) + " And Lang = " + SqlValue(sysLang)).Tables[0];
             foreach (DataRow row in ds.Tables[0].Rows)
             {
                 foreach (DataRow value in lan.Select("KeyValue = '" + row[key].ToString().Replace("'", "''") + "'"))
@@ -174,7 +174,7 @@ namespace LgcPUB
         public string CheckData(string connString, string sysLang, string moduleCode, string companyID, string keyValue)
         {
             DataTable refers = DataAccess.ExecDataSetQuery(connString,
-                "Select RefTableName,RefFieldName From Sys_SingleRefer Where ModuleCode = '" + moduleCode.Replace("'", "''") + "'").Tables[0];
+                "Select RefTableName,RefFieldName From Sys_SingleRefer Where ModuleCode = " + SqlValue(moduleCode)).Tables[0];
             foreach (DataRow refer in refers.Rows)
             {
                 string table = refer["RefTableName"].ToString().Trim();

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
+using CommonCls;
 using FacPUB;
 using WmsServer;
 
@@ -108,7 +108,7 @@ namespace FrmBasWMS._Class
                     List<string> keyWhere = new List<string>();
                     foreach (string key in keyFields)
                     {
-                        keyWhere.Add(key.Trim() + " = " + SqlValue(dr[key.Trim()]));
+                        keyWhere.Add(key.Trim() + " = " + FuncLib.SqlValue(dr[key.Trim()]));
                     }
                     string where = string.Join(" And ", keyWhere);
 
@@ -117,11 +117,12 @@ namespace FrmBasWMS._Class
                     List<string> sets = new List<string>();
                     foreach (DataColumn col in dtData.Columns)
                     {
+                        string value = FuncLib.SqlValue(dr[col]);
                         columns.Add(col.ColumnName);
-                        values.Add(SqlValue(dr[col]));
+                        values.Add(value);
                         if (Array.FindIndex(keyFields, k => k.Trim().Equals(col.ColumnName, StringComparison.OrdinalIgnoreCase)) < 0)
                         {
-                            sets.Add(col.ColumnName + " = " + SqlValue(dr[col]));
+                            sets.Add(col.ColumnName + " = " + value);
                         }
                     }
                     if (sets.Count > 0)
@@ -144,20 +145,6 @@ namespace FrmBasWMS._Class
                 module["SyncStatus"] = "0";
                 module["Remark"] = ex.Message;
             }
-        }
-
-        /// <summary>
-        /// 值在 SQL 中的写法（文字常量，由数据库按字段类型转换）
-        /// </summary>
-        private static string SqlValue(object value)
-        {
-            if (value == null || value == DBNull.Value)
-                return "NULL";
-            if (value is DateTime)
-                return "'" + ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
-            if (value is bool)
-                return (bool)value ? "'true'" : "'false'";
-            return "'" + Convert.ToString(value, CultureInfo.InvariantCulture).Replace("'", "''") + "'";
         }
         #endregion
 

@@ -587,6 +587,7 @@ namespace FrmBasWMS
             // btnImport
             // 
             this.btnImport.Caption = "Excel导入";
+            this.btnImport.DropDownControl = this.ExcelImportMenu;
             this.btnImport.Id = 33;
             this.btnImport.Name = "btnImport";
             this.btnImport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnImport_ItemClick);
