@@ -40,7 +40,7 @@ namespace FrmBasWMS
         }
 
         /// <summary>
-        /// 设置弹出选择框：资料模块、代码与名称字段、过滤条件、打开与刷新事件
+        /// 设置弹出选择框：资料模块、代码与名称字段、过滤条件、打开、刷新与打开基础资料事件
         /// </summary>
         private void SetPopupLookUpEdit(HK.Controls.PopupLookUpEdit plu, string dataModuleCode, string idField, string codeField, string nameField, string dataFilter, EventHandler lookUpOpen)
         {
@@ -54,6 +54,7 @@ namespace FrmBasWMS
             plu.ColumnWidthList = "100" + plu.SplitSymbol + "150";
             plu.LookUpOpen += lookUpOpen;
             plu.LookUpRefresh += new EventHandler(plu_LookUpRefresh);
+            plu.LookUpOpenBase += new EventHandler(plu_LookUpOpenBase);
             plu.Active();
         }
         #endregion
