@@ -1,6 +1,6 @@
-// Stand-in for DevExpress WinForms: DevExpress.Utils (formats, appearance, WaitDialogForm, menu manager),
-// DevExpress.Data (CurrencyDataController, SummaryItemType) and DevExpress.XtraPrinting (xlsx export options).
-// Built on System.Windows.Forms; only the members the screens use.
+// DevExpress WinForms 替身：DevExpress.Utils（格式、外观、等待窗口 WaitDialogForm、菜单管理）、
+// DevExpress.Data（CurrencyDataController、SummaryItemType）与 DevExpress.XtraPrinting（xlsx 导出选项）。
+// 以 System.Windows.Forms 实现，只含画面用到的成员。
 using System;
 using System.Collections;
 using System.ComponentModel;

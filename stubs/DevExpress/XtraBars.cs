@@ -1,12 +1,12 @@
-// Stand-in for DevExpress WinForms: DevExpress.XtraBars (BarManager, Bar, bar items, PopupMenu).
-// Each Bar of a BarManager appears as a ToolStrip docked at the top of the manager's Form.
-// How a designer builds a toolbar:
+// DevExpress WinForms 替身：DevExpress.XtraBars（BarManager、Bar、工具栏项目、PopupMenu）。
+// BarManager 的每个 Bar 显示为停靠在其 Form 顶部的 ToolStrip。
+// 设计器建立工具栏的方式：
 //   barManager1 = new BarManager(this.components);
 //   barManager1.Bars.AddRange(new Bar[] { bar1 });
-//   barManager1.Form = this;                                   // the form that shows the bars
+//   barManager1.Form = this;                                   // 显示工具栏的窗体
 //   barManager1.Items.AddRange(new BarItem[] { BtnAdd, BtnExit });
 //   bar1.LinksPersistInfo.AddRange(new LinkPersistInfo[] { new LinkPersistInfo(BtnAdd), new LinkPersistInfo(BtnExit, true) });
-//   (or bar1.AddItem(BtnAdd)); a BarButtonItem with a DropDownControl (PopupMenu) shows as a split button.
+//   （或 bar1.AddItem(BtnAdd)）；设有 DropDownControl（PopupMenu）的 BarButtonItem 显示为分隔按钮。
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

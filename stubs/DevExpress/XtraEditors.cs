@@ -1,6 +1,6 @@
-// Stand-in for DevExpress WinForms: DevExpress.XtraEditors (editors, labels, buttons, panels, list box,
-// progress bar, message box) with DevExpress.XtraEditors.Controls, .Mask and .Repository.
-// Built on System.Windows.Forms controls; only the members the screens use.
+// DevExpress WinForms 替身：DevExpress.XtraEditors（编辑控件、标签、按钮、面板、列表框、进度条、消息框）
+// 及 DevExpress.XtraEditors.Controls、.Mask、.Repository。
+// 以 System.Windows.Forms 控件实现，只含画面用到的成员。
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
-// Stand-in for DevExpress WinForms: DevExpress.XtraGrid (GridControl, GridView, GridColumn, hit info,
-// footer summaries, Excel export through NPOI). The grid is a DataGridView in virtual mode that reads the
-// rows through the form's own CurrencyManager (BindingContext[DataSource]), so the form's position and the
-// focused row are one; row handles are the visible row indexes (the indexes of the bound list).
+// DevExpress WinForms 替身：DevExpress.XtraGrid（GridControl、GridView、GridColumn、点击信息、脚注汇总、
+// 经 NPOI 导出 Excel）。表格为虚拟模式的 DataGridView，经窗体自身的 CurrencyManager（BindingContext[DataSource]）
+// 读取资料行，窗体的当前位置与焦点行一致；行句柄为显示行的索引（即绑定列表的索引）。
 using System;
 using System.Collections;
 using System.Collections.Generic;

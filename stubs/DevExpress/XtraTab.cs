@@ -1,6 +1,5 @@
-// Stand-in for DevExpress WinForms: DevExpress.XtraTab (XtraTabControl, XtraTabPage).
-// A TabControl whose TabPages list keeps every page; pages with PageVisible = false are taken out of the
-// underlying TabControl, while SelectedTabPageIndex keeps indexing the full list.
+// DevExpress WinForms 替身：DevExpress.XtraTab（XtraTabControl、XtraTabPage）。
+// TabPages 保留全部页签；PageVisible = false 的页签从底层 TabControl 中移出，SelectedTabPageIndex 仍按完整列表计。
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
