@@ -190,7 +190,9 @@ namespace WmsTests
         [Fact]
         public void Add_FillsTheStorerFromItsChoicesAndSaves()
         {
+            foreach (string c in new[] { "T5A1", "T5A2" }) Storer(c, K1, 2, 1);
             Open();
+            Query(K1);
             B("BtnAdd").PerformClick();
             Assert.Equal(1, Tab.SelectedTabPageIndex);
             Assert.Equal(new object[] { "4", "2", "1" }, new[] { "gluStorerDirec", "gluStoreLimit", "gluPickingType" }.Select(g => C<GridLookUpEdit>(g).EditValue.ToString()));
@@ -215,13 +217,17 @@ namespace WmsTests
             Assert.Empty(Click("BtnPost"));
             Assert.Equal("A10101", Scalar("StorerCode", " And StorerKind = 2"));
             Assert.Equal(8000m, Convert.ToDecimal(Scalar("Cubage", " And StorerKind = 2")));
-            Assert.Equal(6L, Convert.ToInt64(Scalar("Count(*)")));
+            Assert.Equal(8L, Convert.ToInt64(Scalar("Count(*)")));
+            Assert.False(B("BtnPost").Enabled);
+            Assert.False(B("BtnFirst").Enabled);
+            Tab.SelectedTabPageIndex = 0;
+            Assert.Equal(0, Tab.SelectedTabPageIndex);
             Assert.Equal(new[] { "A10101" }, Col("StorerCode"));
 
             B("BtnAdd").PerformClick();
             Pick("pluStockID", "StockID", K1);
             B("BtnCancel").PerformClick();
-            Assert.Equal(6L, Convert.ToInt64(Scalar("Count(*)")));
+            Assert.Equal(8L, Convert.ToInt64(Scalar("Count(*)")));
             Assert.True(B("BtnAdd").Enabled);
         }
 
@@ -283,7 +289,13 @@ namespace WmsTests
             Query(K1);
             Detail("T5D1");
             Assert.True(B("BtnDelete").Enabled);
+            C<TextEdit>("txtStorerName").Focus();
+            C<TextEdit>("txtRemark").Focus();
+            Assert.False(B("BtnPost").Enabled);
             Assert.Contains(FrmGetRes.GetInfo("formBaseInfo10"), Click("BtnDelete").Single());
+            Assert.False(B("BtnPost").Enabled);
+            Tab.SelectedTabPageIndex = 0;
+            Assert.Equal(0, Tab.SelectedTabPageIndex);
             Assert.DoesNotContain("T5D1", Col("StorerCode"));
             Assert.Equal(3L, Convert.ToInt64(Scalar("Count(*)")));
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using FacPUB;
@@ -93,6 +94,7 @@ namespace FacBasic
             mastEditTable.ColumnChanging += new DataColumnChangeEventHandler(MastEditTable_ColumnChanging);
             mastEditTable.ColumnChanged += new DataColumnChangeEventHandler(MastEditTable_ColumnChanged);
             mastEditView = new DataView(mastEditTable);
+            mastEditView.ListChanged += new ListChangedEventHandler(MastEditView_ListChanged);
         }
         #endregion
 
@@ -356,12 +358,25 @@ namespace FacBasic
 
         private void MastEditTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
-            //浏览状态下修改了已有的行即进入修改状态
-            if (tableState == "0" && !IsBatchAppData && e.Row.RowState != DataRowState.Detached && e.Row.RowState != DataRowState.Added)
+            //浏览状态下修改了已有的行即进入修改状态（写回原值不算修改）
+            if (tableState == "0" && !IsBatchAppData && e.Row.RowState != DataRowState.Detached && e.Row.RowState != DataRowState.Added
+                && !Equals(e.Row[e.Column, DataRowVersion.Original], e.ProposedValue))
             {
                 TableState = "2";
             }
             if (FieldDataChanged != null) FieldDataChanged(e.Row, e.Column);
+        }
+
+        /// <summary>
+        /// 视图缩小（如过滤）后当前位置超出范围时，先移回范围内，再由记录管理器推送资料
+        /// </summary>
+        private void MastEditView_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            CurrencyManager manager = ManagerPoint as CurrencyManager;
+            if (e.ListChangedType != ListChangedType.Reset || manager == null || manager.Position < mastEditView.Count) return;
+            manager.SuspendBinding();
+            manager.Refresh();
+            manager.ResumeBinding();
         }
         #endregion
 
