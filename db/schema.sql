@@ -607,7 +607,8 @@ $$;
 -- spWMS_Bas_StorerImport：储位导入
 --   建立临时表 tmp_import（= #Tmp_Import，栏位为储位资料的字段），执行 SqlCommand 的 INSERT 语句，
 --   把输入的代码/名称转为ID，按储位资料画面的检查规则检查每一行，
---   正确的行以新的 StorerID 存入 Wms_Bas_Storer，返回全部行（IsWrong 0/1，WrongDes 错误说明）。
+--   全部正确时以新的 StorerID 存入 Wms_Bas_Storer；有错误的行时不存入任何行（由导入检查画面只保存正确的行）。
+--   返回全部行（IsWrong 0/1，WrongDes 错误说明）。
 -- ---------------------------------------------------------------------
 CREATE OR REPLACE FUNCTION spWMS_Bas_StorerImport(p_CompanyID text, p_Lang text, p_SqlCommand text)
 RETURNS TABLE (IsWrong integer, WrongDes varchar, CompanyID varchar, StorerID varchar, StorerCode varchar, StorerName varchar,
@@ -746,21 +747,23 @@ BEGIN
           GROUP BY C2.importrowno) x
     WHERE x.importrowno = C.importrowno;
 
-    -- 正确的行：取新的 StorerID 并存入储位表（其余字段取表的默认值）
-    v_no := wms_next_storer_no(v_company);
-    UPDATE tmp_import_chk C SET r_storerid = v_company || lpad((v_no + x.n - 1)::text, 8, '0')
-    FROM (SELECT C4.importrowno, row_number() OVER (ORDER BY C4.importrowno) AS n FROM tmp_import_chk C4 WHERE C4.Des IS NULL) x
-    WHERE x.importrowno = C.importrowno;
+    -- 全部正确：取新的 StorerID 并存入储位表（其余字段取表的默认值）
+    IF NOT EXISTS (SELECT 1 FROM tmp_import_chk C4 WHERE C4.Des IS NOT NULL) THEN
+        v_no := wms_next_storer_no(v_company);
+        UPDATE tmp_import_chk C SET r_storerid = v_company || lpad((v_no + x.n - 1)::text, 8, '0')
+        FROM (SELECT C4.importrowno, row_number() OVER (ORDER BY C4.importrowno) AS n FROM tmp_import_chk C4 WHERE C4.Des IS NULL) x
+        WHERE x.importrowno = C.importrowno;
 
-    INSERT INTO Wms_Bas_Storer (CompanyID, StorerID, StorerCode, StorerName, StockID, ExtentCode, SubareaID, PassagewayID,
-        ShelfTypeID, PickingType, StorerTypeID, Length, Width, High, Cubage, ABCType, CardID, KindID, ItemID, SeasonID,
-        StoreLimit, CanMiscible, StorerKind, Remark, WayAreaCode, RankLayCode, SeriesID, ModelID, ClothesVersionID, MatTypeID)
-    SELECT v_company, C.r_storerid, C.storercode, coalesce(C.storername, C.storercode), C.r_stock, C.r_extent, C.r_subarea, C.r_passway,
-        C.r_shelf, C.r_picking, C.r_stype, C.r_length, C.r_width, C.r_high, C.r_cubage, C.r_abc, C.r_card, C.r_kind, C.r_item, C.r_season,
-        C.r_storelimit, C.r_canmiscible, C.r_storerkind, C.remark, C.r_way, C.r_ranklay, C.r_series, C.r_model, C.r_cv, C.r_mat
-    FROM tmp_import_chk C
-    WHERE C.Des IS NULL
-    ORDER BY C.importrowno;
+        INSERT INTO Wms_Bas_Storer (CompanyID, StorerID, StorerCode, StorerName, StockID, ExtentCode, SubareaID, PassagewayID,
+            ShelfTypeID, PickingType, StorerTypeID, Length, Width, High, Cubage, ABCType, CardID, KindID, ItemID, SeasonID,
+            StoreLimit, CanMiscible, StorerKind, Remark, WayAreaCode, RankLayCode, SeriesID, ModelID, ClothesVersionID, MatTypeID)
+        SELECT v_company, C.r_storerid, C.storercode, coalesce(C.storername, C.storercode), C.r_stock, C.r_extent, C.r_subarea, C.r_passway,
+            C.r_shelf, C.r_picking, C.r_stype, C.r_length, C.r_width, C.r_high, C.r_cubage, C.r_abc, C.r_card, C.r_kind, C.r_item, C.r_season,
+            C.r_storelimit, C.r_canmiscible, C.r_storerkind, C.remark, C.r_way, C.r_ranklay, C.r_series, C.r_model, C.r_cv, C.r_mat
+        FROM tmp_import_chk C
+        WHERE C.Des IS NULL
+        ORDER BY C.importrowno;
+    END IF;
 
     RETURN QUERY
     SELECT CASE WHEN C.Des IS NULL THEN 0 ELSE 1 END, C.Des, v_company::varchar, C.r_storerid,

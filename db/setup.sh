@@ -1,6 +1,6 @@
 #!/bin/bash
 # 建立并启动本地 PostgreSQL 集群，创建数据库 wms（客户端）与 wms_server（中心服务器），载入结构与基础资料。
-# 可重复执行：已运行的集群与已建好的数据库不再改动。
+# 可重复执行：已运行的集群与已建好的数据库不再改动（结构或资料文件改过时重建数据库）。
 set -e
 PORT="${WMS_DB_PORT:-55432}"
 PGDATA_DIR="${WMS_PGDATA:-/var/tmp/wms-pgdata}"
@@ -34,7 +34,13 @@ CONF
   as_pg "$PGBIN/pg_ctl" -D "$PGDATA_DIR" -l "$LOG" -w -t 60 -o "-p $PORT -k $PGDATA_DIR" start >/dev/null
 fi
 
+# 载入的文件的校验和记在数据库的注释上；文件改过即重建数据库
+SUM="$(cat "$ROOT/stubs/SqlServer/compat.sql" "$ROOT/db/schema.sql" "$ROOT/db/data.sql" | md5sum | cut -d' ' -f1)"
 for DB in wms wms_server; do
+  OLDSUM="$("${PSQL[@]}" -d postgres -tAc "SELECT coalesce(shobj_description(oid, 'pg_database'), '-') FROM pg_database WHERE datname = '$DB'")"
+  if [ -n "$OLDSUM" ] && [ "$OLDSUM" != "$SUM" ]; then
+    "${PSQL[@]}" -d postgres -c "DROP DATABASE $DB WITH (FORCE)"
+  fi
   EXISTS="$("${PSQL[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '$DB'")"
   if [ "$EXISTS" != "1" ]; then
     "${PSQL[@]}" -d postgres -c "CREATE DATABASE $DB"
@@ -50,4 +56,5 @@ for DB in wms wms_server; do
     "${PSQL[@]}" -d "$DB" -v ON_ERROR_STOP=1 --single-transaction \
       -f "$ROOT/db/schema.sql" -f "$ROOT/db/data.sql"
   fi
+  "${PSQL[@]}" -d postgres -c "COMMENT ON DATABASE $DB IS '$SUM'"
 done

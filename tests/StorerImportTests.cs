@@ -194,7 +194,7 @@ namespace WmsTests
         }
 
         [Fact]
-        public void ImportSavesGoodRowsAndShowsWrongOnes()
+        public void ImportWithWrongRowsSavesNothingAndShowsThem()
         {
             string ext = Extent, err = Path.Combine(Dir, "T6err.xlsx");
             File.Delete(err);
@@ -206,8 +206,8 @@ namespace WmsTests
                     Ui.Get<SimpleButton>(w, "btnImportError").PerformClick();
                 }, err);
             Assert.Contains(texts, t => t.Contains(string.Format(FrmBasWMS_GetRes.GetInfo("StorerImportResultMsg"), 2, 3)));
-            Assert.NotNull(Key("T6G01"));
-            Assert.NotNull(Key("T6G02"));
+            Assert.Null(Key("T6G01"));
+            Assert.Null(Key("T6G02"));
             Assert.Equal(3, wrong);
             List<List<string>> rows = Excel.Read(err);
             int des = rows[0].IndexOf(FrmBasWMS_GetRes.GetInfo("WrongDes"));
@@ -245,7 +245,6 @@ namespace WmsTests
             string expected = null;
             List<string> texts = Import(Sheet("T6save", new[] { "T6S01", "T6K1", Extent }, new[] { "T6DUP", "T6K1", Extent }), w =>
             {
-                Db.Exec("Delete From Wms_Bas_Storer Where StorerID = '" + Key("T6S01") + "'");
                 string max = Db.Scalar("Select Max(StorerID) From Wms_Bas_Storer Where StorerID Like '00000001%'").ToString();
                 expected = "00000001" + (long.Parse(max.Substring(8)) + 1).ToString("D8");
                 Ui.Call(w, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.S));
@@ -253,6 +252,7 @@ namespace WmsTests
             Assert.Contains(texts, t => t.Contains(FrmBasWMS_GetRes.GetInfo("HaveErrorData")));
             Assert.Contains(texts, t => t.Contains(FrmBasWMS_GetRes.GetInfo("FillGoodsSaveSucceed")));
             Assert.Equal(expected, Key("T6S01"));
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("Select Count(*) From Wms_Bas_Storer Where StorerCode = 'T6S01'")));
 
             texts = Import(Sheet("T6none", new[] { "T6DUP", "T6K1", Extent }), w => Ui.Call(w, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.S)));
             Assert.Contains(texts, t => t.Contains(FrmBasWMS_GetRes.GetInfo("HaveNoMatchData")));
