@@ -238,7 +238,10 @@ FROM (VALUES
     ('MatType',        '材质类型',     'Bas_MatType',            'MatTypeID',          'G', 17),
     ('InterCompany',   '往来单位',     'Bas_InterCompany',       'VendCustID',         'G', 18),
     ('Personnel',      '人员资料',     'Bas_Personnel',          'PersonnelID',        'S', 19),
-    ('Cart',           '推车资料',     'Wms_Bas_Cart',           'CartID',             'C', 20)
+    ('Cart',           '推车资料',     'Wms_Bas_Cart',           'CartID',             'C', 20),
+    ('User',           '用户资料',     'Sys_User',               'UserID',             'C', 21),
+    ('Role',           '角色资料',     'Sys_Role',               'RoleID',             'C', 22),
+    ('UserRole',       '用户角色',     'Sys_UserRole',           'UserRoleID',         'C', 23)
 ) AS v(m, n, t, k, sc, seq)
 ON CONFLICT DO NOTHING;
 

@@ -265,6 +265,31 @@ CREATE TABLE Wms_Bas_Cart (
     ModifyDTM      timestamp    DEFAULT now()
 );
 
+-- 用户、角色与用户角色（权限资料）
+CREATE TABLE Sys_User (
+    CompanyID      varchar(8)   NOT NULL,
+    UserID         varchar(16)  NOT NULL PRIMARY KEY,
+    UserCode       varchar(50)  NOT NULL,
+    UserName       varchar(100),
+    ModifyDTM      timestamp    DEFAULT now()
+);
+
+CREATE TABLE Sys_Role (
+    CompanyID      varchar(8)   NOT NULL,
+    RoleID         varchar(16)  NOT NULL PRIMARY KEY,
+    RoleCode       varchar(50)  NOT NULL,
+    RoleName       varchar(100),
+    ModifyDTM      timestamp    DEFAULT now()
+);
+
+CREATE TABLE Sys_UserRole (
+    CompanyID      varchar(8)   NOT NULL,
+    UserRoleID     varchar(16)  NOT NULL PRIMARY KEY,
+    UserID         varchar(16)  NOT NULL,
+    RoleID         varchar(16)  NOT NULL,
+    ModifyDTM      timestamp    DEFAULT now()
+);
+
 -- 储位资料
 CREATE TABLE Wms_Bas_Storer (
     CompanyID        varchar(8)    NOT NULL,

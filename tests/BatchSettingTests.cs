@@ -156,12 +156,12 @@ namespace WmsTests
             {
                 DataTable dt = Get<DataTable>(f, "dtMaster");
                 Func<string> flags = () => string.Join("", dt.Rows.Cast<DataRow>().Select(r => r["Flag"]));
-                Ui.Call(f, "lklSelectAll_LinkClicked", null, null);
+                Mouse.Click(Get<LinkLabel>(f, "lklSelectAll"));
                 Assert.Equal("111", flags());
                 dt.Rows[0]["Flag"] = 0;
-                Ui.Call(f, "lklMSReSelect_LinkClicked", null, null);
+                Mouse.Click(Get<LinkLabel>(f, "lklMSReSelect"));
                 Assert.Equal("100", flags());
-                Ui.Call(f, "lklMSCancleAll_LinkClicked", null, null);
+                Mouse.Click(Get<LinkLabel>(f, "lklMSCancleAll"));
                 Assert.Equal("000", flags());
             }
         }
@@ -174,7 +174,7 @@ namespace WmsTests
             {
                 Ui.Call(f, "lblCardID_LinkClicked", null, null);
                 Assert.True(d.Saw(FrmBasWMS_GetRes.GetInfo("wmsChooseSetData")));
-                Ui.Call(f, "lklSelectAll_LinkClicked", null, null);
+                Mouse.Click(Get<LinkLabel>(f, "lklSelectAll"));
                 Ui.Call(f, "lblSeasonID_LinkClicked", null, null);
                 Assert.True(d.Saw(FrmBasWMS_GetRes.GetInfo("WmsPleaseChooseSeason")));
                 Assert.False(Get<BarItem>(f, "BtnPost").Enabled);
@@ -204,7 +204,7 @@ namespace WmsTests
         {
             using (FrmBasWMS_StorerBatchSetting f = OpenQueried())
             {
-                Ui.Call(f, "lklSelectAll_LinkClicked", null, null);
+                Mouse.Click(Get<LinkLabel>(f, "lklSelectAll"));
                 Get<GridLookUpEdit>(f, "gluStorerTypeID").EditValue = "T7ST0002";
                 Ui.Call(f, "lblStorerTypeID_LinkClicked", null, null);
                 Get<BarItem>(f, "BtnPost").PerformClick();
@@ -213,7 +213,7 @@ namespace WmsTests
                 Assert.Equal(2L, Db.Scalar("Select Count(*) From Wms_Bas_Storer Where StorerID Like 'T7%' And StorerTypeID = 'T7ST0002'"));
                 Assert.Equal("类型二", Query(f).Select("StorerCode = 'T7-02'")[0]["StorerTypeName"]);
 
-                Ui.Call(f, "lklSelectAll_LinkClicked", null, null);
+                Mouse.Click(Get<LinkLabel>(f, "lklSelectAll"));
                 Get<CheckEdit>(f, "chkIsFrozen").Checked = true;
                 Ui.Call(f, "lblIsFrozen_LinkClicked", null, null);
                 Get<BarItem>(f, "BtnCancel").PerformClick();
@@ -250,7 +250,7 @@ namespace WmsTests
         {
             using (FrmBasWMS_StorerBatchSetting f = OpenQueried())
             {
-                Ui.Call(f, "lklSelectAll_LinkClicked", null, null);
+                Mouse.Click(Get<LinkLabel>(f, "lklSelectAll"));
                 Get<CheckEdit>(f, "chkIsFrozen").Checked = true;
                 Ui.Call(f, "lblIsFrozen_LinkClicked", null, null);
                 using (Dialogs d = Dialogs.Reply(DialogResult.Cancel))

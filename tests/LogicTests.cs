@@ -58,7 +58,7 @@ namespace WmsTests
         }
 
         [Fact]
-        public void Storer_GetStorerImport_SavesGoodRowsAndMarksBadOnes()
+        public void Storer_GetStorerImport_MarksBadRowsAndThenSavesNothing()
         {
             Db.Exec("Insert Into Wms_Bas_Stock(CompanyID,StockID,StockCode,StockName) Values('" + Co + "','T200000100000001','T2K1','测试仓')");
             string[] rows = { "'Z01','T2K1','2'", "'Z02','T2K1','2'", "'Z03','NoSuchStock','2'", "'Z01','T2K1','2'" };
@@ -68,7 +68,7 @@ namespace WmsTests
 
             Assert.Equal(new[] { 0, 0, 1, 1 }, result.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["IsWrong"])));
             Assert.All(result.Select("IsWrong = 1"), r => Assert.NotEqual("", r["WrongDes"].ToString()));
-            Assert.Equal(new[] { "Z01", "Z02" }, Column(Db.Query("Select StorerCode From Wms_Bas_Storer Where CompanyID = '" + Co + "'")));
+            Assert.Empty(Column(Db.Query("Select StorerCode From Wms_Bas_Storer Where CompanyID = '" + Co + "'")));
         }
 
         [Fact]

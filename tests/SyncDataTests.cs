@@ -20,7 +20,7 @@ namespace WmsTests
     public class SyncDataTests : IDisposable
     {
         private static readonly string Co = SysParam.Company;
-        private const string Mods = "('ShelfType','StorerType')";
+        private const string Mods = "('ShelfType','StorerType','User','Role','UserRole')";
 
         public SyncDataTests()
         {
@@ -33,7 +33,8 @@ namespace WmsTests
         /// </summary>
         public void Dispose()
         {
-            string[] clean = { "Delete From SD_Bas_ShelfType Where ShelfTypeID Like 'T9%'", "Delete From Wms_Bas_StorerType Where StorerTypeID Like 'T9%'" };
+            string[] clean = { "Delete From SD_Bas_ShelfType Where ShelfTypeID Like 'T9%'", "Delete From Wms_Bas_StorerType Where StorerTypeID Like 'T9%'",
+                "Delete From Sys_User Where UserID Like 'T9%'", "Delete From Sys_Role Where RoleID Like 'T9%'", "Delete From Sys_UserRole Where UserRoleID Like 'T9%'" };
             Server(clean);
             Db.Exec(clean.Concat(new[] { "Delete From Wms_SyncLog Where CompanyID = '" + Co + "' And ModuleCode In " + Mods }).ToArray());
         }
@@ -101,28 +102,41 @@ namespace WmsTests
         [Fact]
         public void SelectLinksAndUserRole()
         {
+            string t = "'" + Co + "',now() - interval '1 minute')";
+            Server("Insert Into Sys_User (UserID,UserCode,UserName,CompanyID,ModifyDTM) Values ('T9US0001','T9U','用户九'," + t,
+                "Insert Into Sys_Role (RoleID,RoleCode,RoleName,CompanyID,ModifyDTM) Values ('T9RL0001','T9R','角色九'," + t,
+                "Insert Into Sys_UserRole (UserRoleID,UserID,RoleID,CompanyID,ModifyDTM) Values ('T9UR0001','T9US0001','T9RL0001'," + t);
             using (FrmBasWMS_SyncData f = new FrmBasWMS_SyncData())
             {
                 f.Show();
                 DataTable dt = Modules(f);
-                Ui.Call(f, "lklSelectAll_LinkClicked", null, null);
+                Mouse.Click(Ui.Get<LinkLabel>(f, "lklSelectAll"));
                 Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal(1, r["IsSelect"]));
                 dt.Rows[0]["IsSelect"] = 0;
-                Ui.Call(f, "lklMSReSelect_LinkClicked", null, null);
+                Mouse.Click(Ui.Get<LinkLabel>(f, "lklMSReSelect"));
                 Assert.Equal(1, dt.Rows[0]["IsSelect"]);
                 Assert.Equal(1, dt.Select("IsSelect = 1").Length);
-                Ui.Call(f, "lklMSCancleAll_LinkClicked", null, null);
+                Mouse.Click(Ui.Get<LinkLabel>(f, "lklMSCancleAll"));
                 Assert.Empty(dt.Select("IsSelect = 1"));
 
-                //勾选用户时一并勾选用户角色（列表中加入这两个模块）
-                dt.Rows.Add("User", "用户"); dt.Rows.Add("UserRole", "用户角色");
-                dt.Rows[dt.Rows.Count - 2]["IsSelect"] = 0; dt.Rows[dt.Rows.Count - 1]["IsSelect"] = 0;
-                Ui.Pump();
+                //勾选用户或角色时一并勾选用户角色，下载三者的资料
                 DataGridView dgv = Ui.Get<Control>(f, "grdDetail").Controls.OfType<DataGridView>().First();
                 int col = dgv.Columns.Cast<DataGridViewColumn>().First(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).FieldName == "IsSelect").Index;
-                Ui.Get<GridView>(f, "gvDetail").FocusedRowHandle = dt.Rows.Count - 2;
-                dgv.Rows[dt.Rows.Count - 2].Cells[col].Value = true;
-                Assert.Equal(1, dt.Rows[dt.Rows.Count - 1]["IsSelect"]);
+                foreach (string code in new[] { "User", "Role" })
+                {
+                    Module(f, "UserRole")["IsSelect"] = 0;
+                    int row = dt.Rows.IndexOf(Module(f, code));
+                    Ui.Get<GridView>(f, "gvDetail").FocusedRowHandle = row;
+                    Ui.Pump();
+                    System.Drawing.Rectangle cell = dgv.GetCellDisplayRectangle(col, row, false), line = dgv.GetRowDisplayRectangle(row, false);
+                    Mouse.Click(dgv, cell.X + cell.Width / 2, line.Y + line.Height / 2);
+                    Assert.Equal(1, Module(f, code)["IsSelect"]);
+                    Assert.Equal(1, Module(f, "UserRole")["IsSelect"]);
+                }
+                Download(f);
+                Assert.Equal("用户九", Db.Scalar("Select UserName From Sys_User Where UserID = 'T9US0001'"));
+                Assert.Equal("角色九", Db.Scalar("Select RoleName From Sys_Role Where RoleID = 'T9RL0001'"));
+                Assert.Equal("T9RL0001", Db.Scalar("Select RoleID From Sys_UserRole Where UserRoleID = 'T9UR0001'"));
             }
         }
 

@@ -754,6 +754,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellValuePushed += Dgv_CellValuePushed;
             dgv.CurrentCellChanged += Dgv_CurrentCellChanged;
             dgv.CurrentCellDirtyStateChanged += Dgv_CurrentCellDirtyStateChanged;
+            dgv.CellContentClick += Dgv_CellContentClick;
             dgv.ColumnHeaderMouseClick += Dgv_ColumnHeaderMouseClick;
             dgv.DataError += Dgv_DataError;
             dgv.HandleCreated += Dgv_HandleCreated;
@@ -767,6 +768,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.CellValuePushed -= Dgv_CellValuePushed;
             dgv.CurrentCellChanged -= Dgv_CurrentCellChanged;
             dgv.CurrentCellDirtyStateChanged -= Dgv_CurrentCellDirtyStateChanged;
+            dgv.CellContentClick -= Dgv_CellContentClick;
             dgv.ColumnHeaderMouseClick -= Dgv_ColumnHeaderMouseClick;
             dgv.DataError -= Dgv_DataError;
             dgv.HandleCreated -= Dgv_HandleCreated;
@@ -1155,6 +1157,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView dgv = Dgv;
             if (dgv.IsCurrentCellDirty && dgv.CurrentCell is DataGridViewCheckBoxCell)
                 dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        /// <summary>
+        /// 点复选框后立即写入（Mono 的复选框单元格点击后不通知变动，离开单元格时才写入）
+        /// </summary>
+        private void Dgv_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            IDataGridViewEditingCell cell = Dgv.CurrentCell as DataGridViewCheckBoxCell;
+            if (cell != null && cell.EditingCellValueChanged) Dgv.EndEdit();
         }
 
         private void Dgv_DataError(object sender, DataGridViewDataErrorEventArgs e)

@@ -322,7 +322,7 @@ namespace FrmBasWMS
             this.lklMSReSelect.TabIndex = 484;
             this.lklMSReSelect.TabStop = true;
             this.lklMSReSelect.Text = "反选";
-            this.lklMSReSelect.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lklMSReSelect.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lklMSReSelect.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lklMSReSelect_LinkClicked);
             // 
             // imageList1
@@ -340,7 +340,7 @@ namespace FrmBasWMS
             this.lklMSCancleAll.TabIndex = 483;
             this.lklMSCancleAll.TabStop = true;
             this.lklMSCancleAll.Text = "全清";
-            this.lklMSCancleAll.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lklMSCancleAll.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lklMSCancleAll.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lklMSCancleAll_LinkClicked);
             // 
             // lklSelectAll
@@ -353,7 +353,7 @@ namespace FrmBasWMS
             this.lklSelectAll.TabIndex = 482;
             this.lklSelectAll.TabStop = true;
             this.lklSelectAll.Text = "全选";
-            this.lklSelectAll.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lklSelectAll.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lklSelectAll.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lklSelectAll_LinkClicked);
             // 
             // BtnExit

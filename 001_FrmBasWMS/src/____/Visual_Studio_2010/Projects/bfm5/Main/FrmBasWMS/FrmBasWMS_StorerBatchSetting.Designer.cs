@@ -779,7 +779,7 @@ namespace FrmBasWMS
             this.lklSelectAll.TabIndex = 7;
             this.lklSelectAll.TabStop = true;
             this.lklSelectAll.Text = "全选";
-            this.lklSelectAll.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lklSelectAll.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lklSelectAll.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lklSelectAll_LinkClicked);
             // 
             // imageList1
@@ -798,7 +798,7 @@ namespace FrmBasWMS
             this.lklMSCancleAll.TabIndex = 9;
             this.lklMSCancleAll.TabStop = true;
             this.lklMSCancleAll.Text = "全清";
-            this.lklMSCancleAll.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lklMSCancleAll.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lklMSCancleAll.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lklMSCancleAll_LinkClicked);
             // 
             // lklMSReSelect
@@ -812,7 +812,7 @@ namespace FrmBasWMS
             this.lklMSReSelect.TabIndex = 8;
             this.lklMSReSelect.TabStop = true;
             this.lklMSReSelect.Text = "反选";
-            this.lklMSReSelect.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lklMSReSelect.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lklMSReSelect.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lklMSReSelect_LinkClicked);
             // 
             // lblIsFrozen
