@@ -128,8 +128,8 @@ namespace WmsTests
                     int row = dt.Rows.IndexOf(Module(f, code));
                     Ui.Get<GridView>(f, "gvDetail").FocusedRowHandle = row;
                     Ui.Pump();
-                    System.Drawing.Rectangle cell = dgv.GetCellDisplayRectangle(col, row, false), line = dgv.GetRowDisplayRectangle(row, false);
-                    Mouse.Click(dgv, cell.X + cell.Width / 2, line.Y + line.Height / 2);
+                    System.Drawing.Rectangle cell = dgv.GetCellDisplayRectangle(col, row, false);
+                    Mouse.Click(dgv, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
                     Assert.Equal(1, Module(f, code)["IsSelect"]);
                     Assert.Equal(1, Module(f, "UserRole")["IsSelect"]);
                 }
