@@ -66,6 +66,10 @@ namespace WmsTests
         {
             //IsISN 2/4：公司 + 补零流水号，按取号个数累加
             Assert.Equal(Co + "00000001", Wordbook.GetMaxCode(Co, "", 1, 8));
+            //同时取号：号码不重复
+            string[] codes = new string[40];
+            System.Threading.Tasks.Parallel.For(0, codes.Length, i => codes[i] = Wordbook.GetMaxCode(Co, "", 1, 8));
+            Assert.Equal(codes.Length, codes.Distinct().Count());
             Assert.Equal(Co + "00000001", Wordbook.GetMaxCodeByCompany(Co, "T4Obj", 3, 8));
             Assert.Equal(Co + "00000004", Wordbook.GetMaxCodeByCompany(Co, "T4Obj", 1, 8));
             //IsISN 3：无前缀

@@ -232,6 +232,23 @@ namespace WmsTests
         }
 
         [Fact]
+        public void Add_WithChargeStandardOpensAnEmptyDetail()
+        {
+            Db.Exec("Update Sys_ParameterDetail Set SysParaValue = '1' Where CompanyID = '00000001' And SysParaCode = 'C0035'");
+            try
+            {
+                Open();
+            }
+            finally
+            {
+                Db.Exec("Update Sys_ParameterDetail Set SysParaValue = '0' Where CompanyID = '00000001' And SysParaCode = 'C0035'");
+            }
+            Assert.Empty(Click("BtnAdd"));
+            Assert.Equal(1, Tab.SelectedTabPageIndex);
+            Assert.True(B("BtnPost").Enabled);
+        }
+
+        [Fact]
         public void Post_RefusesMissingValuesAndAUsedCode()
         {
             Storer("A10101", K1, 0, 2);
@@ -271,6 +288,12 @@ namespace WmsTests
             Open();
             Query(K1);
             Detail("T5E1");
+            //保存失败：提示原因，不补系统储位，仍在修改中
+            C<TextEdit>("txtRemark").Text = new string('备', 201);
+            Assert.Single(Click("BtnPost"));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("Count(*)")));
+            Assert.True(B("BtnPost").Enabled);
+            C<TextEdit>("txtRemark").Text = "";
             C<TextEdit>("txtStorerName").Text = "T5改";
             Assert.Empty(Click("BtnPost"));
             Assert.Equal("T5改", Scalar("StorerName", " And StorerCode = 'T5E1'"));
@@ -319,9 +342,9 @@ namespace WmsTests
             Query(K1);
             Assert.Equal(BarItemVisibility.Always, B("BtnUserDataLanTool").Visibility);
             PopupMenu menu = C<PopupMenu>("UserDataLanMenu");
-            menu.ItemLinks.First(i => i.Name == "EN").PerformClick();
+            menu.ItemLinks.First(i => i.Item.Name == "EN").Item.PerformClick();
             Assert.Equal(new[] { "Bin one", "T5L2" }, Col("StorerName").OrderBy(n => n));
-            menu.ItemLinks.First(i => i.Name == "CN").PerformClick();
+            menu.ItemLinks.First(i => i.Item.Name == "CN").Item.PerformClick();
             Assert.Equal(new[] { "T5L1", "T5L2" }, Col("StorerName").OrderBy(n => n));
         }
 

@@ -36,7 +36,8 @@ namespace WmsTests
             string[] clean = { "Delete From SD_Bas_ShelfType Where ShelfTypeID Like 'T9%'", "Delete From Wms_Bas_StorerType Where StorerTypeID Like 'T9%'",
                 "Delete From Sys_User Where UserID Like 'T9%'", "Delete From Sys_Role Where RoleID Like 'T9%'", "Delete From Sys_UserRole Where UserRoleID Like 'T9%'" };
             Server(clean);
-            Db.Exec(clean.Concat(new[] { "Delete From Wms_SyncLog Where CompanyID = '" + Co + "' And ModuleCode In " + Mods }).ToArray());
+            Db.Exec(clean.Concat(new[] { "Delete From Wms_SyncLog Where CompanyID = '" + Co + "' And ModuleCode In " + Mods,
+                "Delete From Sys_SyncModule Where ModuleCode = 'T9Module'" }).ToArray());
         }
 
         private static void Server(params string[] sqls)
@@ -234,6 +235,23 @@ namespace WmsTests
                 Assert.Equal("模块代码", rows[0][0]);
                 Assert.Equal(new[] { "StorerType" }, rows.Skip(1).Select(r => r[0]));
                 file.Delete();
+            }
+        }
+
+        [Fact]
+        public void ModuleRemovedAfterOpenStopsTheDownloadWithAMessage()
+        {
+            Db.Exec("Insert Into Sys_SyncModule (ModuleCode,ModuleName,TableName,KeyFieldName,Seq) Select 'T9Module',ModuleName,TableName,KeyFieldName,Seq From Sys_SyncModule Where ModuleCode = 'ShelfType'");
+            using (FrmBasWMS_SyncData f = new FrmBasWMS_SyncData())
+            using (Dialogs d = Dialogs.Reply(DialogResult.OK))
+            {
+                f.Show();
+                Db.Exec("Delete From Sys_SyncModule Where ModuleCode = 'T9Module'");
+                Module(f, "T9Module")["IsSelect"] = 1;
+                Download(f);
+                Assert.Single(d.Texts);
+                Assert.True(Ui.Get<SimpleButton>(f, "BtnOK").Enabled);
+                Assert.True(f.Visible);
             }
         }
 

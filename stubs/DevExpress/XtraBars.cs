@@ -26,6 +26,28 @@ namespace DevExpress.XtraBars
     /// </summary>
     public class ItemClickEventArgs : EventArgs
     {
+        public ItemClickEventArgs(BarItem item)
+        {
+            Item = item;
+        }
+
+        /// <summary>
+        /// 所点的工具项
+        /// </summary>
+        public BarItem Item { get; private set; }
+    }
+
+    /// <summary>
+    /// 工具项在工具条或菜单中的显示项
+    /// </summary>
+    public class BarItemLink
+    {
+        internal BarItemLink(BarItem item)
+        {
+            Item = item;
+        }
+
+        public BarItem Item { get; private set; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -62,7 +84,7 @@ namespace DevExpress.XtraBars
 
         internal void OnClick()
         {
-            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs());
+            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this));
         }
 
         /// <summary>
@@ -316,7 +338,7 @@ namespace DevExpress.XtraBars
     /// </summary>
     public class PopupMenu : Component, ISupportInitialize
     {
-        private readonly List<BarItem> itemLinks = new List<BarItem>();
+        private readonly List<BarItemLink> itemLinks = new List<BarItemLink>();
         private readonly LinksInfo links;
         internal readonly ContextMenuStrip menu = new ContextMenuStrip();
         private BarManager manager;
@@ -337,11 +359,11 @@ namespace DevExpress.XtraBars
         /// <summary>
         /// 菜单中的项
         /// </summary>
-        public IList<BarItem> ItemLinks { get { return itemLinks.AsReadOnly(); } }
+        public IList<BarItemLink> ItemLinks { get { return itemLinks.AsReadOnly(); } }
 
         public void AddItem(BarItem item)
         {
-            itemLinks.Add(item);
+            itemLinks.Add(new BarItemLink(item));
             menu.Items.Add(item.CreateView(true));
         }
 

@@ -504,6 +504,15 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
+        /// 光标位置
+        /// </summary>
+        public int SelectionStart
+        {
+            get { return textBox.SelectionStart; }
+            set { textBox.SelectionStart = value; }
+        }
+
+        /// <summary>
         /// 文本框是否允许直接输入
         /// </summary>
         internal virtual bool AllowTyping { get { return !Properties.ReadOnly; } }

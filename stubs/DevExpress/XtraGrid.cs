@@ -1205,6 +1205,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (pd != null && !pd.IsReadOnly) pd.SetValue(item, DataHelper.ConvertTo(value, pd.PropertyType));
         }
 
+        /// <summary>
+        /// 取消各列的排序（列排序即绑定列表的排序）
+        /// </summary>
+        public void ClearSorting()
+        {
+            IBindingList bl = cm == null ? null : cm.List as IBindingList;
+            if (bl != null && bl.SupportsSorting && bl.IsSorted) bl.RemoveSort();
+            if (Dgv != null)
+                foreach (DataGridViewColumn dc in Dgv.Columns) dc.HeaderCell.SortGlyphDirection = SortOrder.None;
+        }
+
         private void Dgv_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             DataGridView dgv = Dgv;

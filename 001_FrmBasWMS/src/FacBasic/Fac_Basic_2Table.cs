@@ -258,7 +258,11 @@ namespace FacBasic
             if (changes != null)
             {
                 string result = lgcSingle.SaveRecord(SysParam.ConnectionString, SysParam.SystemLanguage, moduleCode, changes);
-                if (result != "0") return result;
+                if (result != "0")
+                {
+                    CommonCls.HKMessageBox.Show(result);
+                    return result;
+                }
             }
             mastEditTable.AcceptChanges();
             TableState = "0";

@@ -90,13 +90,12 @@ namespace FacPUB
         public static string GetMaxCode(string company, string objFlag, int count, int digits)
         {
             string where = " Where CompanyID = '" + company.Replace("'", "''") + "' And ObjFlag = '" + objFlag.Replace("'", "''") + "'";
-            ExecutSql(new List<string>
-            {
-                "Update Sys_SerialNumber Set MaxNo = MaxNo + " + count + where,
-                "Insert Into Sys_SerialNumber (CompanyID, ObjFlag, MaxNo) Select '" + company.Replace("'", "''") + "', '" + objFlag.Replace("'", "''") + "', " + count
+            //累加与读回在同一批语句（同一事务）中，读到的是本次累加后的值
+            long maxNo = Convert.ToInt64(ExecuteScalar(
+                "Update Sys_SerialNumber Set MaxNo = MaxNo + " + count + where
+                + " Insert Into Sys_SerialNumber (CompanyID, ObjFlag, MaxNo) Select '" + company.Replace("'", "''") + "', '" + objFlag.Replace("'", "''") + "', " + count
                     + " Where Not Exists (Select 1 From Sys_SerialNumber" + where + ")"
-            });
-            long maxNo = Convert.ToInt64(ExecuteScalar("Select MaxNo From Sys_SerialNumber" + where));
+                + " Select MaxNo From Sys_SerialNumber" + where));
             return company + (maxNo - count + 1).ToString().PadLeft(digits, '0');
         }
 

@@ -103,11 +103,13 @@ namespace FrmBasWMS
             else
             {
                 int[] indexArr = gvUnSelect.GetSelectedRows();
+                //先取出选定的行，移走一行后其后各行的位置会变
+                DataRow[] selectedRows = Array.ConvertAll(indexArr, gvUnSelect.GetDataRow);
                 int tempindex = 0;
                 int success = 0;
                 for (int i = 0; i < indexArr.Length; i++)
                 {
-                    DataRow dr = gvUnSelect.GetDataRow(indexArr[i]);
+                    DataRow dr = selectedRows[i];
                     if (dr == null)
                     {
                         continue;
@@ -155,13 +157,14 @@ namespace FrmBasWMS
             else
             {
                 int[] indexArr = gvSelect.GetSelectedRows();
+                DataRow[] selectedRows = Array.ConvertAll(indexArr, gvSelect.GetDataRow);
                 int tempindex = 0;
 
                 DataRow dr;
                 DataRow currentDr = null;
                 for (int i = indexArr.Length - 1; i >= 0; i--)
                 {
-                    currentDr = this.gvSelect.GetDataRow(indexArr[i] - i);
+                    currentDr = selectedRows[i];
                     tempindex = (indexArr[i] - i);
                     dr = dtUnSelect.NewRow();
                     dr.ItemArray = currentDr.ItemArray;

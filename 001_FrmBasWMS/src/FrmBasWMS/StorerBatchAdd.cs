@@ -251,7 +251,7 @@ namespace FrmBasWMS
 
             if (e != null && e.Value != null)
             {
-                string objSQL = "Select Length,Width,High,Cubage From SD_Bas_ShelfType Where ShelfTypeID = '" + e.Value.ToString().Trim().Replace("'", "''") + "'";
+                string objSQL = "Select Length,Width,High,Cubage From SD_Bas_StorerType Where StorerTypeID = '" + e.Value.ToString().Trim().Replace("'", "''") + "'";
                 System.Data.DataTable dt = FacPUB.Wordbook.ExecutQuery(objSQL);
 
                 if (dt.Rows.Count > 0)
@@ -273,7 +273,7 @@ namespace FrmBasWMS
         {
             if (StorerTypeID != string.Empty)
             {
-                string objSQL = "Select Length,Width,High,Cubage From SD_Bas_StorerType Where StorerTypeID = '" + StorerTypeID.Replace("'", "''") + "'";
+                string objSQL = "Select Length,Width,High,Cubage From SD_Bas_ShelfType Where ShelfTypeID = '" + StorerTypeID.Replace("'", "''") + "'";
                 System.Data.DataTable dt = FacPUB.Wordbook.ExecutQuery(objSQL);
 
                 if (dt.Rows.Count > 0)

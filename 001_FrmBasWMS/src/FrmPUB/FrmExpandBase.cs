@@ -234,7 +234,7 @@ namespace FrmPUB
                 item.Caption = drv[SysParam.SystemLanguage + "StateName"].ToString().Trim();
                 item.Enabled = item.Name != currentUserDataLan;
                 if (item.Name == currentUserDataLan) BtnUserDataLanTool.Caption = item.Caption;
-                item.ItemClick += delegate(object sender, ItemClickEventArgs e) { ChangeUserDataLan(sender); };
+                item.ItemClick += delegate(object sender, ItemClickEventArgs e) { ChangeUserDataLan(e.Item); };
                 manager.Items.Add(item);
                 UserDataLanMenu.AddItem(item);
             }

@@ -229,6 +229,7 @@ namespace FrmPUB
                 }
                 PictureBox pic = new PictureBox();
                 pic.Image = bmp;
+                pic.Disposed += delegate { bmp.Dispose(); };
                 pic.SizeMode = PictureBoxSizeMode.AutoSize;
                 pnlPages.Controls.Add(pic);
             } while (e.HasMorePages);

@@ -92,7 +92,7 @@ namespace FrmPUB
                     if ((string)txt.Tag == "String")
                         filterList.Add(" And " + txt.Name + " Like '%" + value + "%'");
                     else if (decimal.TryParse(value, out number))
-                        filterList.Add(" And " + txt.Name + " = " + value);
+                        filterList.Add(" And " + txt.Name + " = " + number);
                     else
                         filterList.Add(" And " + txt.Name + " = '" + value + "'");
                 }

@@ -15,6 +15,7 @@ namespace FrmPUB
         /// <param name="view">表格视图</param>
         public static void CancelDevGridSort(GridView view)
         {
+            view.ClearSorting();
             if (view.GridControl == null) return;
             object source = view.GridControl.DataSource;
             if (source is DataTable) source = ((DataTable)source).DefaultView;

@@ -47,7 +47,7 @@ namespace HK.Controls
                     {
                         if (char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar)) return;
                         if (e.KeyChar == '.' && edit.Text.IndexOf('.') < 0) return;
-                        if (e.KeyChar == '-' && allowNegative && edit.Text.IndexOf('-') < 0) return;
+                        if (e.KeyChar == '-' && allowNegative && edit.Text.IndexOf('-') < 0 && edit.SelectionStart == 0) return;
                         e.Handled = true;
                     };
                     break;
@@ -87,8 +87,8 @@ namespace HK.Controls
             BarItem item = (BarItem)objBarCheckItem;
             if (item.Name == currentLan) return;
             currentLan = item.Name;
-            foreach (BarItem lan in menu.ItemLinks)
-                lan.Enabled = lan.Name != currentLan;
+            foreach (BarItemLink lan in menu.ItemLinks)
+                lan.Item.Enabled = lan.Item.Name != currentLan;
             tool.Caption = item.Caption;
             if (single != null) single.DataLanguage = currentLan;
 

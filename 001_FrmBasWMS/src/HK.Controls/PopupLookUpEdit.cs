@@ -371,7 +371,8 @@ namespace HK.Controls
             }
             else if (e.KeyCode == Keys.Delete && ((TextEdit)sender).Properties.ReadOnly)
             {
-                IDValue = CodeValue = NameValue = string.Empty;
+                //清空显示与绑定记录的栏位
+                SetReturnValue(new DataView(GetSourceTable().Clone()));
             }
         }
 
@@ -443,7 +444,7 @@ namespace HK.Controls
         }
 
         /// <summary>
-        /// 所选行写入ID、代码、名称与绑定记录，触发 LookUpClose
+        /// 所选行写入ID、代码、名称与绑定记录，有所选行时触发 LookUpClose
         /// </summary>
         private void SetReturnValue(DataView returnView)
         {
@@ -463,7 +464,7 @@ namespace HK.Controls
                     drv.EndEdit();
                 }
             }
-            if (LookUpClose != null) LookUpClose(this, new LookUpEventArgs(returnView));
+            if (LookUpClose != null && returnView.Count > 0) LookUpClose(this, new LookUpEventArgs(returnView));
         }
 
         private static string JoinValues(DataView view, string field)

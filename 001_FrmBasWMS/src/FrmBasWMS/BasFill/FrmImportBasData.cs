@@ -117,12 +117,15 @@ namespace FrmBasWMS
             {
                 try
                 {
+                    //覆盖已有文件已在对话框中确认
+                    System.IO.File.Delete(dlg.FileName);
                     if (System.IO.File.Exists(dlg.FileName) == false)
                     {
                         if (dlg.FilterIndex == 1)
                             this.gvWrong.ExportToXlsx(dlg.FileName);
                         else
                             this.gvWrong.ExportToXls(dlg.FileName);
+                        importError = true;
                         CommonCls.HKMessageBox.Show(FrmBasWMS_GetRes.GetInfo("ExportDataSuccess") + " " + dlg.FileName, FrmPUB.FrmGetRes.GetInfo("TitleInfo1"),
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -161,10 +164,11 @@ MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                             return;
                         }
                     }
+                    //覆盖导入：删除原有资料的语句与新增的语句在同一事务中执行
+                    List<string> listDel = new List<string>();
                     if (iImportType == 2)
                     {
-                        List<string> listDel = CommonCls.FuncLib.GetAllRowDeleteSql(InsertTableName, dtMatchForSave);
-                        FacPUB.Wordbook.ExecutSql(listDel);
+                        listDel = CommonCls.FuncLib.GetAllRowDeleteSql(InsertTableName, dtMatchForSave);
                     }
                     string strGetSingle="Select KeyFieldName,ObjFlag,IsISN,FormatDigits,TableName From Sys_SingleInfo Where ModuleCode = '" + (this.SaveModule ?? string.Empty).Replace("'", "''") + "'";
                     DataTable dtSingle = FacPUB.Wordbook.ExecutQuery(strGetSingle);
@@ -315,6 +319,7 @@ MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                         }
 
                         List<string> liSql = CommonCls.FuncLib.GetAllRowSaveSql(InsertTableName,dtSaveSql);
+                        liSql.InsertRange(0, listDel);
 
                         FacPUB.Wordbook.ExecutSql(liSql);
                         CommonCls.HKMessageBox.Show(FrmBasWMS_GetRes.GetInfo("FillGoodsSaveSucceed") + "\n\r", FrmBasWMS_GetRes.GetInfo("Prompt"),

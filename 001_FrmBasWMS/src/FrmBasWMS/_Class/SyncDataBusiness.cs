@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Threading;
 using CommonCls;
 using FacPUB;
 using WmsServer;
@@ -17,6 +18,10 @@ namespace FrmBasWMS._Class
         /// 中心服务器的同步服务
         /// </summary>
         private WmsSyncService wcfService = null;
+        /// <summary>
+        /// 创建时所在的界面线程：模块行绑定在表格上，其状态在该线程上修改
+        /// </summary>
+        private readonly SynchronizationContext uiContext = SynchronizationContext.Current ?? new SynchronizationContext();
         #endregion
 
         #region 构造函数
@@ -137,13 +142,19 @@ namespace FrmBasWMS._Class
                     Wordbook.ExecutSql(sqls);
                 }
 
-                module["SyncStatus"] = "1";
-                module["Remark"] = string.Empty;
+                uiContext.Send(x =>
+                {
+                    module["SyncStatus"] = "1";
+                    module["Remark"] = string.Empty;
+                }, null);
             }
             catch (Exception ex)
             {
-                module["SyncStatus"] = "0";
-                module["Remark"] = ex.Message;
+                uiContext.Send(x =>
+                {
+                    module["SyncStatus"] = "0";
+                    module["Remark"] = ex.Message;
+                }, null);
             }
         }
         #endregion

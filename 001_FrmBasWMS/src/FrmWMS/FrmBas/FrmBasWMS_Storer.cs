@@ -702,6 +702,7 @@ namespace FrmBasWMS
                 if (ds.Tables.Count == 0) 
                     {
                         filter = " 1=0";
+                        plu.DataFilter = filter;
                         return;
                     }
 
@@ -867,6 +868,7 @@ namespace FrmBasWMS
 
                     FrmPUB.FrmSinglePosition frmtmp = new FrmPUB.FrmSinglePosition(gvList);
                     DialogResult ddr = frmtmp.ShowDialog();
+                    frmtmp.Dispose();
 
                 }
             }
@@ -907,6 +909,7 @@ namespace FrmBasWMS
                         ObjSingle2.FilterRecord();
                         RefreshDataView(false);
                     }
+                    frmtmp.Dispose();
                     dt.Dispose();
                 }
             }
@@ -1248,6 +1251,7 @@ namespace FrmBasWMS
             {
                 FrmPUB.FrmSingleCustom frm = new FrmPUB.FrmSingleCustom(ObjSingle2, true);  
                 DialogResult ddr = frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -1267,6 +1271,7 @@ namespace FrmBasWMS
                 if (ObjSingle2.CurrentRow == null) return;
                 FrmPUB.FrmSingleCustom frm = new FrmPUB.FrmSingleCustom(ObjSingle2, false);         
                 DialogResult ddr = frm.ShowDialog();                   
+                frm.Dispose();
             }
             catch (Exception ex)
             {
@@ -1378,6 +1383,7 @@ namespace FrmBasWMS
                         ) return;
 
                     state = ObjSingle2.SaveRecord();
+                    if (state != "0") return;
                     FacPUB.Wordbook.ExecuteScalar("Exec spWms_Bas_StorerAdd '" + SysParam.Company.Replace("'", "''") + @"','" + SysParam.SystemLanguage.Replace("'", "''") + @"','" + pluStockID.IDValue.Trim().Replace("'", "''") + "',0");
 
                     if (state == "0")
@@ -1706,7 +1712,7 @@ namespace FrmBasWMS
         {
             if (isChargeSimpleStorer && ObjSingle2.CurrentRow != null)
             {
-                string stockID = (string)ObjSingle2.CurrentRow["StockID"];
+                string stockID = ObjSingle2.CurrentRow["StockID"].ToString();
                 string sql = "Select IsStorer From vwWMS_Stock Where CompanyID = {0} And StockID = {1}";
                 int isStorer = FacPUB.Wordbook.ExecuteScalar<int>(
                     string.Format(sql, FrmBasWMSEspecial.SPF(SysParam.Company), FrmBasWMSEspecial.SPF(stockID)));
@@ -2097,7 +2103,7 @@ namespace FrmBasWMS
                         }
                     }
                     DataRow dr = dtShow.NewRow();
-                    for (int i = 0; i < dtShow.Rows.Count; i++)
+                    for (int i = 0; i < dtShow.Columns.Count; i++)
                     {
                         dr[i] = "";
                     }

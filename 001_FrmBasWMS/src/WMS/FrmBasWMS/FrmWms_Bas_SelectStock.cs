@@ -274,7 +274,7 @@ namespace FrmBasWMS
         {
             if (str != null)
             {
-                string strSQL = str.Replace("'", "''");
+                string strSQL = str.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
                 return strSQL;
             }
             else

@@ -497,13 +497,17 @@ namespace FrmBasWMS
                 //选择的模块
                 DataRow[] drw = dtModuleMaster.Select(" IsSelect = 1 ");
 
-                //清理数据
+                //清理数据（表格绑定的行在界面线程上修改）
                 foreach (DataRow item in drw)
                 {
+                    object lastDownload = dtLogDowload.Select("ModuleCode='" + item["ModuleCode"] + "'")[0]["LastDownload"];
+                    this.Invoke(new Action<object>(x =>
+                    {
                     item["SyncStatus"] = "3";
                     item["Remark"] = string.Empty;
-                    item["LastDownload"] = dtLogDowload.Select("ModuleCode='" + item["ModuleCode"] + "'")[0]["LastDownload"];
+                    item["LastDownload"] = lastDownload;
                     item["ModifyDTM"] = item["LastDownload"];
+                    }));
                 }
 
                 //后面程序在使用这个对象,这里销毁，等待GC清理
@@ -555,11 +559,14 @@ namespace FrmBasWMS
 
                     }));
 
+                    this.Invoke(new Action<object>(x =>
+                    {
                     //设置同步状态
                     drw[i]["SyncStatus"] = "2";
                     //设置该模块暂时列表
                     drw[i]["DownloadPageIndex"] = 1;
                     drw[i]["DateNow"] = dateNow;
+                    }));
                     //默认下载时间
                     if (AutoSetModifyDTM)
                     {
@@ -581,7 +588,7 @@ namespace FrmBasWMS
                                     Replace("{EndTime}", string.Format("'{0}'", endTime)).
                                     Replace("{DBID}", string.Format("'{0}'", SqlValue(SysParam.DBFlag))).
                                     Replace("{StockID}", string.Format("'{0}'", SqlValue(SysParam.WmsStockID)));
-                    drw[i]["WhereList"] = where;
+                    this.Invoke(new Action<object>(x => drw[i]["WhereList"] = where));
                     objSync.SyncData(drw[i]);
                     //设置进度栏
                     this.Invoke(new Action<object>(x =>
@@ -608,6 +615,19 @@ namespace FrmBasWMS
                         objSync.UpdatePOSDownloadStatus(endDate);
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                //下载中断：未完成的模块标为失败，提示原因
+                this.Invoke(new Action<object>(x =>
+                {
+                    foreach (DataRow item in dtModuleMaster.Select(" SyncStatus = '2' "))
+                    {
+                        item["SyncStatus"] = "0";
+                        item["Remark"] = ex.Message;
+                    }
+                    HKMessageBox.Show(ex.Message);
+                }));
             }
             finally
             {

@@ -351,6 +351,7 @@ namespace FrmBasWMS
             if (dt.DefaultView.Count == 0)
             {
                 HKMessageBox.Show(FrmBasWMS_GetRes.GetInfo("wmsChooseSetData"));
+                IsChange(false);
                 GetStorerDetailData();
                 return;
             }
