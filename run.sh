@@ -3,8 +3,8 @@
 set -e
 cd "$(dirname "$0")"
 bash db/setup.sh
-exe=001_FrmBasWMS/bin/Release/net48/FrmBasWMS.exe
-if [ ! -f "$exe" ] || [ -n "$(find 001_FrmBasWMS 002_csharp stubs -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name '*.config' -o -name '*.resx' \) -print -quit)" ]; then
+exe=FrmBasWMS/bin/Release/net48/FrmBasWMS.exe
+if [ ! -f "$exe" ] || [ -n "$(find FrmBasWMS LgcBasWMS stubs -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name '*.config' -o -name '*.resx' \) -print -quit)" ]; then
     dotnet build WMS.sln -c Release -nologo -v q
 fi
 if [ -z "${DISPLAY:-}" ]; then

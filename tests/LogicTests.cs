@@ -9,7 +9,7 @@ using Xunit;
 namespace WmsTests
 {
     /// <summary>
-    /// 逻辑层 002_csharp：模块工厂、储位与推车的扩展操作、通用基础资料操作；语言资源（逻辑层与画面）
+    /// 逻辑层 LgcBasWMS：模块工厂、储位与推车的扩展操作、通用基础资料操作；语言资源（逻辑层与画面）
     /// </summary>
     public class LogicTests
     {
