@@ -849,17 +849,17 @@ namespace FrmBasWMS
             {
                 if (ObjSingle2 != null)
                 {
-                    List<string> fileNames = new List<string>();
+                    List<string> fieldNames = new List<string>();
                     foreach (DevExpress.XtraGrid.Columns.GridColumn col in gvList.Columns)
-                        fileNames.Add(col.FieldName);
+                        fieldNames.Add(col.FieldName);
 
                     DataTable dt = ObjSingle2.FieldInfoTable.Copy();
                     int rowCount = dt.Rows.Count;
-                    string fileName = string.Empty;
+                    string fieldName = string.Empty;
                     for (int i = rowCount - 1; i >= 0; i--)
                     {
-                        fileName = dt.Rows[i]["FieldName"].ToString().Trim();
-                        if (fileNames.Contains(fileName))
+                        fieldName = dt.Rows[i]["FieldName"].ToString().Trim();
+                        if (fieldNames.Contains(fieldName))
                             dt.Rows[i]["ShowFlag"] = 1;
                         else
                             dt.Rows[i].Delete();
@@ -884,17 +884,17 @@ namespace FrmBasWMS
             {
                 if (ObjSingle2 != null)
                 {
-                    List<string> fileNames = new List<string>();
+                    List<string> fieldNames = new List<string>();
                     foreach (DevExpress.XtraGrid.Columns.GridColumn col in gvList.Columns)
-                        fileNames.Add(col.FieldName);
+                        fieldNames.Add(col.FieldName);
 
                     DataTable dt = ObjSingle2.FieldInfoTable.Copy();
                     int rowCount = dt.Rows.Count;
-                    string fileName = string.Empty;
+                    string fieldName = string.Empty;
                     for (int i = rowCount - 1; i >= 0; i--)
                     {
-                        fileName = dt.Rows[i]["FieldName"].ToString().Trim();
-                        if (fileNames.Contains(fileName))
+                        fieldName = dt.Rows[i]["FieldName"].ToString().Trim();
+                        if (fieldNames.Contains(fieldName))
                             dt.Rows[i]["ShowFlag"] = 1;
                         else
                             dt.Rows[i].Delete();
@@ -1193,9 +1193,9 @@ namespace FrmBasWMS
                 if (ObjSingle2.TableState == "0")
                 {
                     string storerKind = ObjSingle2.CurrentRow["StorerKind"].ToString();
-                    bool canModify = storerKind != "2";
+                    bool readOnly = storerKind != "2";
 
-                    SetControlProperty(canModify);
+                    SetControlProperty(readOnly);
 
                     switch (storerKind)
                     {
@@ -1399,9 +1399,9 @@ namespace FrmBasWMS
                     }
 
                     string storerKind = ObjSingle2.CurrentRow["StorerKind"].ToString();
-                    bool canModify = storerKind != "2";
+                    bool readOnly = storerKind != "2";
 
-                    SetControlProperty(canModify);
+                    SetControlProperty(readOnly);
 
                     switch (storerKind)
                     {
@@ -1737,11 +1737,11 @@ namespace FrmBasWMS
                 ((BaseEdit)gluExtentCode).EditValue = e.Value;
                 ObjSingle2.CurrentRow["ExtentName"] = gluExtentCode.Text.Trim();
 
-                bool canModify = false;
+                bool readOnly = false;
                 switch (e.Value.ToString())
                 {
                     case "0":
-                        canModify = false;
+                        readOnly = false;
                         ObjSingle2.CurrentRow["StorerKind"] = "2";
                         ((BaseEdit)gluStorerKind).EditValue = 2;
                         ObjSingle2.CurrentRow["StorerKindName"] = gluStorerKind.Text;
@@ -1753,7 +1753,7 @@ namespace FrmBasWMS
                         chkIsFrozen.Properties.ReadOnly = false;
                         break;
                     case "1":
-                        canModify = false;
+                        readOnly = false;
                         ObjSingle2.CurrentRow["StorerKind"] = "2";
                         ((BaseEdit)gluStorerKind).EditValue = 2;
                         ObjSingle2.CurrentRow["StorerKindName"] = gluStorerKind.Text;
@@ -1765,7 +1765,7 @@ namespace FrmBasWMS
                         chkIsFrozen.Properties.ReadOnly = false;
                         break;
                     case "2":
-                        canModify = true;
+                        readOnly = true;
                         ObjSingle2.CurrentRow["StorerKind"] = "1";
                         ObjSingle2.CurrentRow["CanMiscible"] = "False";
                         ObjSingle2.CurrentRow["IsFrozen"] = "False";
@@ -1778,7 +1778,7 @@ namespace FrmBasWMS
                         chkIsFrozen.Properties.ReadOnly = true;
                         break;
                     case "3":
-                        canModify = true;
+                        readOnly = true;
                         ObjSingle2.CurrentRow["StorerKind"] = "3";
                         ObjSingle2.CurrentRow["CanMiscible"] = "False";
                         ObjSingle2.CurrentRow["IsFrozen"] = "False";
@@ -1791,7 +1791,7 @@ namespace FrmBasWMS
                         chkIsFrozen.Properties.ReadOnly = true;
                         break;
                     default:
-                        canModify = false;
+                        readOnly = false;
                         ObjSingle2.CurrentRow["StorerKind"] = "2";
                         ObjSingle2.CurrentRow["CanMiscible"] = "False";
                         ObjSingle2.CurrentRow["IsFrozen"] = "False";
@@ -1807,7 +1807,7 @@ namespace FrmBasWMS
                 }
                 ObjSingle2.CurrentRow["YearNo"] = SysParam.SysDate.Year;
 
-                SetControlProperty(canModify);
+                SetControlProperty(readOnly);
 
                 ((BaseEdit)gluABCType).EditValue = string.Empty;
                 pluModelID.IDValue = string.Empty;
@@ -1952,18 +1952,18 @@ namespace FrmBasWMS
         /// <summary>
         /// 设置下拉是否可编辑
         /// </summary>
-        /// <param name="canModify">是否可以编辑</param>
-        private void SetControlProperty(bool canModify)
+        /// <param name="readOnly">是否只读</param>
+        private void SetControlProperty(bool readOnly)
         {
             #region "编辑初始化"
-            Color colorWhite = Color.Black;
-            lbl_StorerTypeID.ForeColor = colorWhite;
-            lbl_PickingType.ForeColor = colorWhite;
-            lbl_CardID.ForeColor = colorWhite;
+            Color colorBlack = Color.Black;
+            lbl_StorerTypeID.ForeColor = colorBlack;
+            lbl_PickingType.ForeColor = colorBlack;
+            lbl_CardID.ForeColor = colorBlack;
 
-            pluStorerTypeID.ReadOnly = canModify;
-            gluPickingType.Properties.ReadOnly = canModify;
-            pluCardID.ReadOnly = canModify;
+            pluStorerTypeID.ReadOnly = readOnly;
+            gluPickingType.Properties.ReadOnly = readOnly;
+            pluCardID.ReadOnly = readOnly;
             #endregion
 
             if (ObjSingle2.CurrentRow != null && ObjSingle2.CurrentRow["ExtentCode"].ToString() == "1") //集合仓位
@@ -1986,61 +1986,61 @@ namespace FrmBasWMS
             }
             else if (ObjSingle2.CurrentRow != null && ObjSingle2.CurrentRow["ExtentCode"].ToString() == "0" && ObjSingle2.CurrentRow["StorerKind"].ToString() != "6")
             {
-                pluSubareaID.ReadOnly = canModify;
-                pluPassagewayID.ReadOnly = canModify;
+                pluSubareaID.ReadOnly = readOnly;
+                pluPassagewayID.ReadOnly = readOnly;
 
-                gluShelfTypeID.Properties.ReadOnly = canModify;
-                setReadOnly(canModify);
-                lbl_SubareaID.ForeColor = colorWhite;
-                lbl_PassagewayID.ForeColor = colorWhite;
+                gluShelfTypeID.Properties.ReadOnly = readOnly;
+                setReadOnly(readOnly);
+                lbl_SubareaID.ForeColor = colorBlack;
+                lbl_PassagewayID.ForeColor = colorBlack;
 
-                lbl_KindID.ForeColor = colorWhite;
-                lbl_ModelID.ForeColor = colorWhite;
+                lbl_KindID.ForeColor = colorBlack;
+                lbl_ModelID.ForeColor = colorBlack;
 
-                pluSubareaID.TabStop = !canModify;
-                pluPassagewayID.TabStop = !canModify;
-                gluStorerDirec.Properties.ReadOnly = canModify;
+                pluSubareaID.TabStop = !readOnly;
+                pluPassagewayID.TabStop = !readOnly;
+                gluStorerDirec.Properties.ReadOnly = readOnly;
             }
             else
             {
-                pluSubareaID.ReadOnly = canModify;
-                pluPassagewayID.ReadOnly = canModify;
+                pluSubareaID.ReadOnly = readOnly;
+                pluPassagewayID.ReadOnly = readOnly;
 
-                gluShelfTypeID.Properties.ReadOnly = canModify;
-                setReadOnly(canModify);
+                gluShelfTypeID.Properties.ReadOnly = readOnly;
+                setReadOnly(readOnly);
                 lbl_SubareaID.ForeColor = Color.Black;
                 lbl_PassagewayID.ForeColor = Color.Black;
 
                 lbl_KindID.ForeColor = Color.Black;
                 lbl_ModelID.ForeColor = Color.Black;
 
-                pluSubareaID.TabStop = !canModify;
-                pluPassagewayID.TabStop = !canModify;
+                pluSubareaID.TabStop = !readOnly;
+                pluPassagewayID.TabStop = !readOnly;
                 gluStorerDirec.Properties.ReadOnly = true;
             }
 
-            gluABCType.Properties.ReadOnly = canModify;
+            gluABCType.Properties.ReadOnly = readOnly;
 
-            gluStoreLimit.Properties.ReadOnly = canModify;
+            gluStoreLimit.Properties.ReadOnly = readOnly;
 
             
             gluStorerKind.Properties.ReadOnly = true;
             txtStorerName.Properties.ReadOnly = false;
             chkAllowUsed.Properties.ReadOnly = false;
 
-            pluStorerTypeID.TabStop = !canModify;
-            pluCardID.TabStop = !canModify;
-            pluKindID.TabStop = !canModify;
-            pluItemID.TabStop = !canModify;
-            pluClothesVersionID.TabStop = !canModify;
-            pluModelID.TabStop = !canModify;
-            pluSeasonID.TabStop = !canModify;
-            pluMatTypeID.TabStop = !canModify;
-            pluSeriesID.TabStop = !canModify;
-            gluPickingType.TabStop = !canModify;
-            gluShelfTypeID.TabStop = !canModify;
-            gluABCType.TabStop = !canModify;
-            gluStoreLimit.TabStop = !canModify;
+            pluStorerTypeID.TabStop = !readOnly;
+            pluCardID.TabStop = !readOnly;
+            pluKindID.TabStop = !readOnly;
+            pluItemID.TabStop = !readOnly;
+            pluClothesVersionID.TabStop = !readOnly;
+            pluModelID.TabStop = !readOnly;
+            pluSeasonID.TabStop = !readOnly;
+            pluMatTypeID.TabStop = !readOnly;
+            pluSeriesID.TabStop = !readOnly;
+            gluPickingType.TabStop = !readOnly;
+            gluShelfTypeID.TabStop = !readOnly;
+            gluABCType.TabStop = !readOnly;
+            gluStoreLimit.TabStop = !readOnly;
             gluStorerKind.TabStop = false; //默认禁用
 
             if (CheckDefaultSystemData())

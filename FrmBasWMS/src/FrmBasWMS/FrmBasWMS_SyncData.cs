@@ -181,8 +181,8 @@ namespace FrmBasWMS
         private void BindDateType()
         {
             CommonCls.FrmPublic.SetSysStateLookUpEdit("WMS_SyncData", "SysState", this.cm_DateType, "StateFixFlag = 'BC_DowSalOrder'", "1");
-            DataView dvBudgetDate = this.cm_DateType.Properties.DataSource as DataView;
-            if (dvBudgetDate != null && dvBudgetDate.Count > 0)
+            DataView dvDateType = this.cm_DateType.Properties.DataSource as DataView;
+            if (dvDateType != null && dvDateType.Count > 0)
             {
                 this.cm_DateType.ItemIndex = 0;
             }

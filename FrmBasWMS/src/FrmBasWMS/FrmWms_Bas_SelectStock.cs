@@ -29,8 +29,8 @@ namespace FrmBasWMS
             btnAllLtoR.Click += new EventHandler(BtnAllLeft_Click);
             btnRtoL.Click += new EventHandler(BtnRight_Click);
             btnAllRtoL.Click += new EventHandler(BtnAllRight_Click);
-            grdUnSelect.DoubleClick += new EventHandler(gridControl1_DoubleClick);
-            grdSelect.DoubleClick += new EventHandler(gridControl2_DoubleClick);
+            grdUnSelect.DoubleClick += new EventHandler(grdUnSelect_DoubleClick);
+            grdSelect.DoubleClick += new EventHandler(grdSelect_DoubleClick);
             BtnOK.Click += new EventHandler(btnOK_Click);
             BtnCancel.Click += new EventHandler(btnCancel_Click);
             txtStockCode.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(TxtStockCode_EditValueChanging);
@@ -131,7 +131,7 @@ namespace FrmBasWMS
             grdUnSelect.DataSource = sourceTable.DefaultView;
             grdSelect.DataSource = destTable;
         }
-        private void gridControl1_DoubleClick(object sender, EventArgs e)
+        private void grdUnSelect_DoubleClick(object sender, EventArgs e)
         {
             System.Drawing.Point pt = grdUnSelect.PointToClient(Control.MousePosition);
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hInfo = gvUnSelect.CalcHitInfo(pt);
@@ -181,7 +181,7 @@ namespace FrmBasWMS
             sourceTable.AcceptChanges();
 
         }
-        private void gridControl2_DoubleClick(object sender, EventArgs e)
+        private void grdSelect_DoubleClick(object sender, EventArgs e)
         {
             System.Drawing.Point pt = grdSelect.PointToClient(Control.MousePosition);
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hInfo = gvSelect.CalcHitInfo(pt);

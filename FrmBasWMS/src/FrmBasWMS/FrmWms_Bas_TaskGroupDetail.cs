@@ -22,7 +22,7 @@ namespace FrmBasWMS
         private DataTable dtUnSelect = null;
         private string StockID = string.Empty;
         private string StockName = string.Empty;
-        private string StockField = string.Empty;
+        private string StockCode = string.Empty;
         private string FieldValue = string.Empty;
         public DataTable DtSelected
         {
@@ -30,11 +30,11 @@ namespace FrmBasWMS
                 return dtSelected;
             }
         }
-        public FrmWms_Bas_TaskGroupDetail(string StockID, string StockName, string StockField,DataTable CURRENTTable)
+        public FrmWms_Bas_TaskGroupDetail(string StockID, string StockName, string StockCode,DataTable CURRENTTable)
         {
             this.StockID = StockID;
             this.StockName = StockName;
-            this.StockField = StockField;
+            this.StockCode = StockCode;
             dtSelected = CURRENTTable.Clone();
             dtUnSelect = CURRENTTable.Clone();
             InitializeComponent();
@@ -62,7 +62,7 @@ namespace FrmBasWMS
             pluStockID.FilterCondition = "";
             pluStockID.IDValue = StockID;
             pluStockID.NameValue = StockName;
-            pluStockID.CodeValue = StockField;
+            pluStockID.CodeValue = StockCode;
             pluStockID.Active();
 
             BtnQuery_Click(null, null);

@@ -269,11 +269,11 @@ namespace FrmBasWMS
         }
 
         //设定储位容积参数
-        private void SetCubagePara(string StorerTypeID)
+        private void SetCubagePara(string shelfTypeID)
         {
-            if (StorerTypeID != string.Empty)
+            if (shelfTypeID != string.Empty)
             {
-                string objSQL = "Select Length,Width,High,Cubage From SD_Bas_ShelfType Where ShelfTypeID = '" + StorerTypeID.Replace("'", "''") + "'";
+                string objSQL = "Select Length,Width,High,Cubage From SD_Bas_ShelfType Where ShelfTypeID = '" + shelfTypeID.Replace("'", "''") + "'";
                 System.Data.DataTable dt = FacPUB.Wordbook.ExecutQuery(objSQL);
 
                 if (dt.Rows.Count > 0)
