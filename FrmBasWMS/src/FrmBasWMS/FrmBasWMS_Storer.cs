@@ -94,7 +94,7 @@ namespace FrmBasWMS
             CtlOperateBtns(true);
 
             InitControls();
-            this.SetControlLanguage(pnlSearch,ObjSingle2.FieldInfoTable,3);
+            this.SetControlLanguage(pnlSearch,ObjSingle2.FieldInfoTable,notLablePrefixDigit);
             this.SetControlLanguage(pnlDetail, ObjSingle2.FieldInfoTable, notLablePrefixDigit);
             this.SetControlLanguage(grbCubagePara, ObjSingle2.FieldInfoTable, notLablePrefixDigit);
             
@@ -106,11 +106,11 @@ namespace FrmBasWMS
             gvList.Columns[1].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
             gvList.Columns[1].SummaryItem.DisplayFormat = @"{0:n0}";
 
-            SetControlText(ObjSingle2.FieldInfoTable, chkCanMiscible, 3);
-            SetControlText(ObjSingle2.FieldInfoTable, chkIsFrozen, 3);
-            SetControlText(ObjSingle2.FieldInfoTable, chkIsUsed, 3);
-            SetControlText(ObjSingle2.FieldInfoTable, chkAllowUsed, 3);
-            SetControlText(ObjSingle2.FieldInfoTable, grbCubagePara, 3);
+            SetControlText(ObjSingle2.FieldInfoTable, chkCanMiscible, notLablePrefixDigit);
+            SetControlText(ObjSingle2.FieldInfoTable, chkIsFrozen, notLablePrefixDigit);
+            SetControlText(ObjSingle2.FieldInfoTable, chkIsUsed, notLablePrefixDigit);
+            SetControlText(ObjSingle2.FieldInfoTable, chkAllowUsed, notLablePrefixDigit);
+            SetControlText(ObjSingle2.FieldInfoTable, grbCubagePara, notLablePrefixDigit);
 
             HKControlSet.SetMaskProperty(txtHigh, HKMaskType.Currency, false);
             HKControlSet.SetMaskProperty(txtWidth, HKMaskType.Currency, false);
