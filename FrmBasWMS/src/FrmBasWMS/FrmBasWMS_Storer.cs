@@ -867,7 +867,7 @@ namespace FrmBasWMS
                     dt.AcceptChanges();
 
                     FrmPUB.FrmSinglePosition frmtmp = new FrmPUB.FrmSinglePosition(gvList);
-                    DialogResult ddr = frmtmp.ShowDialog();
+                    frmtmp.ShowDialog();
                     frmtmp.Dispose();
 
                 }
@@ -1250,7 +1250,7 @@ namespace FrmBasWMS
             try
             {
                 FrmPUB.FrmSingleCustom frm = new FrmPUB.FrmSingleCustom(ObjSingle2, true);  
-                DialogResult ddr = frm.ShowDialog();
+                frm.ShowDialog();
                 frm.Dispose();
             }
             catch (Exception ex)
@@ -1270,7 +1270,7 @@ namespace FrmBasWMS
             {
                 if (ObjSingle2.CurrentRow == null) return;
                 FrmPUB.FrmSingleCustom frm = new FrmPUB.FrmSingleCustom(ObjSingle2, false);         
-                DialogResult ddr = frm.ShowDialog();                   
+                frm.ShowDialog();                   
                 frm.Dispose();
             }
             catch (Exception ex)

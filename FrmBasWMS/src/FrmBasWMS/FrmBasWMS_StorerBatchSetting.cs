@@ -135,7 +135,7 @@ namespace FrmBasWMS
             string strsql = string.Empty;
             for (int i = 0; i < sqlInsert.Count; i++)
             {
-                strsql = strsql + " " + sqlInsert[i].ToString();
+                strsql = strsql + " " + sqlInsert[i];
             }
 
             FrmBasWMSEspecial.StorerBatchSetting(strsql.Replace("'", "''"), wheresql.Replace("'", "''"),1);
@@ -280,8 +280,7 @@ namespace FrmBasWMS
                     gvDetail.Columns["Flag"].ClearFilter();
                 }
 
-                string rowFilter = gvDetail.RowFilter;
-                dtMaster.DefaultView.RowFilter = rowFilter;
+                dtMaster.DefaultView.RowFilter = gvDetail.RowFilter;
 
                 for (int i = 0; i < dtMaster.DefaultView.Count; i++)
                 {

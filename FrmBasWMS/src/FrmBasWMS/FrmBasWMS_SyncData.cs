@@ -710,7 +710,6 @@ namespace FrmBasWMS
         private void btnExport_Click(object sender, EventArgs e)
         {
             DataTable dt = GetDownloadError();
-            DataRow[] rowLst = dtModuleMaster.Select(" SyncStatus = '0' ");
             if (dt != null && dt.Rows.Count >= 0)
             {
                 try

@@ -49,7 +49,7 @@ namespace FrmBasWMS
             this.labelControl2.Text = FrmBasWMS_GetRes.GetInfo("SelectedPersonnelName");
             pluStockID.Caption = "";
             pluStockID.DataModuleCode = "";
-            pluStockID.DataSource = Wordbook.ExecutQuery(" Select * From vwWMS_Stock where IsStorer = 1 and CompanyID = '" + Convert.ToString(SysParam.Company).Replace("'", "''") + "' ");
+            pluStockID.DataSource = Wordbook.ExecutQuery(" Select * From vwWMS_Stock where IsStorer = 1 and CompanyID = '" + SysParam.Company.Replace("'", "''") + "' ");
             pluStockID.SplitSymbol = ";";
             pluStockID.ColumnWidthList = "100;100";
             pluStockID.ShowFieldList = "StockCode;StockName";
@@ -70,8 +70,8 @@ namespace FrmBasWMS
 
         private void BtnQuery_Click(object sender, EventArgs e)
         {
-            FieldValue = string.Join(",", pluStockID.IDValue.Split(';').ToList().Where(n => true).Select(item => "'" + item.Replace("'", "''") + "'"));
-            string SelSql = string.Format("select CompanyID,StockID as TaskGroupID,PersonnelID,PersonnelCode,PersonnelName from vwWMS_Personnel where StockID in ({0})And CompanyID = '{1}'", FieldValue, Convert.ToString(SysParam.Company).Replace("'", "''"));
+            FieldValue = string.Join(",", pluStockID.IDValue.Split(';').Select(item => "'" + item.Replace("'", "''") + "'"));
+            string SelSql = string.Format("select CompanyID,StockID as TaskGroupID,PersonnelID,PersonnelCode,PersonnelName from vwWMS_Personnel where StockID in ({0})And CompanyID = '{1}'", FieldValue, SysParam.Company.Replace("'", "''"));
             LoadUnSelectData(Wordbook.ExecutQuery(SelSql));
         }
 

@@ -38,7 +38,7 @@ namespace LgcBasWMS
             {
                 string sql = "Select StorerTypeID From Wms_Bas_StorerTypeSub Where CompanyID = '" + arParameter[0];
                 //返回查询结果
-                return DataAccess.ExecDataSetQuery(connString, sql); ;
+                return DataAccess.ExecDataSetQuery(connString, sql);
             }
             else if (optionType.Trim() == "ExistsStorerQty")//查询库存
             {
@@ -72,8 +72,6 @@ namespace LgcBasWMS
         {
             //定义返回结果集
             DataSet dsReturn = new DataSet();
-            //定义sql
-            string strSql = string.Empty;
 
             if (optionType.Trim() == "GetStorerImport")
             {
